@@ -1,0 +1,317 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.ComponentModel;
+using Office = Microsoft.Office.Interop.Excel;
+using SQLCommander.Classes;
+using SQLCommander.Classes.Enums;
+using SQLCommander.Proceses;
+
+namespace SQLCommander.EditorControls
+{
+	/// <summary>
+	/// Summary description for QueryEditorForm.
+	/// </summary>
+	public class SQLTabPageQueryEditor : SQLTabPageParent
+	{
+		#region Variables
+
+		private FrmMain frmMain;
+
+		private string tabTitle;
+
+		private SQLStatusStrip sqlStatusStrip;
+
+		private System.Windows.Forms.SplitContainer querySplitContainer;
+
+		public SQLSyntaxTextBox syntaxRichTextBox;
+		public SQLResultTabControl sqlResultTabControl;
+		#endregion
+
+		public static int TabCount;
+		public System.ComponentModel.BackgroundWorker bwRunQuery;
+		public bool ColapseBottomPanel
+		{
+			get { return querySplitContainer.Panel2Collapsed; }
+			set { querySplitContainer.Panel2Collapsed = value; }
+		}
+		public string SaveName = "";
+		public string queryText = "";
+
+		#region Constructor
+		public SQLTabPageQueryEditor(FrmMain p_FMain, string p_TabTitle)
+		{
+			TabCount++;
+
+			PageType = PageType.QueryEditor;
+			frmMain = p_FMain;
+			tabTitle = p_TabTitle;
+
+			querySplitContainer = new SplitContainer();
+			querySplitContainer.Orientation = Orientation.Horizontal;
+			querySplitContainer.SplitterDistance = 450;
+			querySplitContainer.Panel2Collapsed = false;
+			querySplitContainer.Dock = DockStyle.Fill;
+
+			this.Cursor = Cursors.Default;
+
+			this.Controls.Add(querySplitContainer);
+		}
+		#endregion
+
+		#region Functions
+		public void AddSQLRichTextBox()
+		{
+			syntaxRichTextBox = new SQLSyntaxTextBox(frmMain);
+			syntaxRichTextBox.AcceptsTab = true;
+			syntaxRichTextBox.Dock = DockStyle.Fill;
+
+			querySplitContainer.Panel1.Controls.Add(syntaxRichTextBox);
+
+			sqlStatusStrip = new SQLStatusStrip();
+			sqlStatusStrip.Dock = DockStyle.Bottom;
+
+			querySplitContainer.Panel1.Controls.Add(sqlStatusStrip);
+
+			this.Text = tabTitle + TabCount.ToString();
+		}
+
+		public void AddSQLResultTabControl()
+		{
+			sqlResultTabControl = new SQLResultTabControl(frmMain);
+			sqlResultTabControl.Dock = DockStyle.Fill;
+
+			querySplitContainer.Panel2.Controls.Add(sqlResultTabControl);
+		}
+
+		public void RunNewQueryThread()
+		{
+			if(bwRunQuery == null)
+			{
+				if(syntaxRichTextBox.SelectedText.Length > 0)
+				{
+					queryText = syntaxRichTextBox.SelectedText;
+				}
+				else
+				{
+					queryText = syntaxRichTextBox.Text;
+				}
+
+				sqlResultTabControl.TabPages.Clear();
+
+				bwRunQuery = new BackgroundWorker();
+				bwRunQuery.WorkerReportsProgress = true;
+				bwRunQuery.WorkerSupportsCancellation = true;
+				bwRunQuery.DoWork += new DoWorkEventHandler(bwRunQuery_DoWork);
+				bwRunQuery.ProgressChanged += new ProgressChangedEventHandler(bwRunQuery_ProgressChanged);
+				bwRunQuery.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwRunQuery_RunWorkerCompleted);
+				if(!bwRunQuery.IsBusy)
+				{
+					bwRunQuery.RunWorkerAsync();
+					frmMain.TSBStopEnable = true;
+				}
+			}
+		}
+
+		public void SetStatusTextReady()
+		{
+			sqlStatusStrip.Items[0].Text = "Ready and waiting";
+		}
+
+		public void SetStatusTextProcessing(int p_ProgressPercentage)
+		{
+			sqlStatusStrip.Items[0].Text = "Executing queries... " + p_ProgressPercentage.ToString();
+		}
+
+		public void SetStatusTextCancel()
+		{
+			sqlStatusStrip.Items[0].Text = "Query canceled";
+		}
+
+		public void SetStatusTextError()
+		{
+			sqlStatusStrip.Items[0].Text = "Executing queries error";
+		}
+
+		public void SetStatusTextDone()
+		{
+			sqlStatusStrip.Items[0].Text = "Executing queries done";
+		}
+
+		public void SetCurPos(int p_RowValue, int p_ColValue)
+		{
+			sqlStatusStrip.SQLStatusStripRowPos = p_RowValue;
+			sqlStatusStrip.SQLStatusStripColPos = p_ColValue;
+		}
+		#endregion
+
+		#region Events
+		#region Worker Events
+		private void bwRunQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			// Handle the goings-on when the background task completes
+			if(e.Cancelled)
+			{
+				SetStatusTextCancel();
+				frmMain.TSBStopEnable = false;
+				bwRunQuery = null;
+			}
+			else if (e.Error != null)
+			{
+				// handle any stuff if there was an error in the background task
+				SetStatusTextError();
+				frmMain.TSBStopEnable = false;
+				bwRunQuery = null;
+			}
+			else
+			{
+				SetStatusTextDone();
+				frmMain.TSBStopEnable = false;
+				bwRunQuery = null;
+			}
+		}
+
+		private void bwRunQuery_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			// update my current progress (percent complete) to screen
+			SetStatusTextProcessing(e.ProgressPercentage);
+		}
+
+		private void bwRunQuery_DoWork(object sender, DoWorkEventArgs e)
+		{
+			RunQueryProcess rqp = new RunQueryProcess(frmMain);
+
+			// execute the query
+			rqp.ExecuteQuery(this, e);
+		}
+		#endregion // Worker Events
+
+
+		#endregion
+	}
+
+	#region SQLDataGridView
+	/// <summary>
+	/// A DataGridView that uses a SQLDataTable, it's simpler than the DataTable
+	/// </summary>
+	/// <example>
+	/// Adding a SQLDataGridView to a form.
+	/// <code>
+	/// private void Form1_Load(object sender, System.EventArgs e)
+	/// {
+	///     SQLDataGridView p_SQLDataGridView =
+	///             new SQLDataGridView(SQLDataTable p_DataTable);
+	///     this.Controls.Add(p_SQLDataGridView);
+	/// }
+	/// </code>
+	/// </example>
+	public class SQLDataGridView : DataGridView
+	{
+    #region Variables
+		/// <summary>The data table shown in the grid</summary>
+		private SQLDataTable dataTable;
+	#endregion
+    #region Designer Controls
+		private System.ComponentModel.IContainer components;
+	#endregion
+
+    #region Properties
+		/// <summary>A string list with all of the primary key columns names</summary>
+		public System.Collections.Generic.List<string> PrimarykeyColName
+		{
+			get { return dataTable.PrimaryKeyCol.PrimaryKeyColumnNames; }
+		}
+		/// <summary>A string list with all of the identity columns names</summary>
+		public System.Collections.Generic.List<string> IdentityColName
+		{
+			get { return dataTable.PrimaryKeyCol.IdentityColumnNames; }
+		}
+		/// <summary>A int list with all of the table's index of primary key columns</summary>
+		public System.Collections.Generic.List<int> IndexOfPK
+		{
+			get { return dataTable.IndexOfPK; }
+		}
+	#endregion
+
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		/// <param name="p_DataTable">Some data table that will fill up the DataGridView</param>
+		/// <remarks></remarks>
+		public SQLDataGridView(SQLDataTable p_DataTable)
+		{
+			InitializeComponent();
+			dataTable = p_DataTable;
+
+			this.Dock = DockStyle.Fill;
+			this.DataSource = dataTable;
+			this.DataError += new DataGridViewDataErrorEventHandler(SQLDataGridView_DataError);
+			this.ColumnAdded +=new DataGridViewColumnEventHandler(SQLDataGridView_ColumnAdded);
+		}
+		#region Events
+		private void SQLDataGridView_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+		{
+			foreach(DataGridViewColumn dgvc in this.Columns)
+			{
+				DataGridViewCheckBoxColumn chkBoxCol = dgvc as DataGridViewCheckBoxColumn;
+				if(chkBoxCol != null)
+				{
+					chkBoxCol.ThreeState = true;
+				}
+			}
+		}
+
+		private void SQLDataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
+		{
+			if(e.Exception != null)
+			{
+				if(e.Context == DataGridViewDataErrorContexts.Commit)
+				{
+					e.Cancel = true;
+				}
+			}
+		}
+		#endregion
+
+		#region Designer Components
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		/// <param name="container"></param>
+        public SQLDataGridView(System.ComponentModel.IContainer container)
+        {
+            // Required for Windows.Forms Class Composition Designer support
+            container.Add(this);
+            InitializeComponent();
+        }
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+		#endregion
+		#endregion
+	}
+	#endregion
+}
