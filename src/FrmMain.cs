@@ -1,25 +1,238 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.ComponentModel;
 
 using SQLCommander.EditorControls;
 using SQLCommander.Classes;
-using SQLCommander.Classes.Enums;
-using SQLCommander.Controllers;
+using static SQLCommander.Classes.Enums;
 using SQLCommander.Proceses;
-using SQLCommander.EditorControls.DocumentHandling;
-using SQLCommander.Classes.XmlHandler;
 
 namespace SQLCommander
 {
     public partial class FrmMain : Form
     {
+        #region Constants and variables
+        private const string c_TOOLBAR_DBEDITOR_NAME = "viewToolbarsDBEditorToolStripMenuItem";
+        private const string c_TOOLBAR_STANDARD_TOOL_NAME = "viewToolbarsStandardToolStripMenuItem";
+        private const string c_TOOLBAR_TEXT_TOOLS_NAME = "viewToolbarsTextToolsToolStripMenuItem";
+        private const string c_SETTINGS_FILE_NAME = "SQLCommander.xml";
+        private const int c_MAX_SQL_CONNECTIONS = 10;
+
+        private SQLTabControl sqlTabControl;
+        private SQLGlobal[] sqlConnections;
+        private int selectedConnection;
+        private System.Windows.Forms.TreeNode selectedNode;
+        private FrmConnection fConnection;
+        private FrmOptions fOptions;
+        private FrmRename fRename;
+        private FrmExportToCSV fExportToCSV;
+        private FrmExportToXLS fExportToXLS;
+
+        public DelegateAddContextMenuStrip d_AddContextMenuStrip;
+        public DelegateAddTreeViewNode d_AddTreeViewNode;
+        public DelegateAddTreeViewChildNode d_AddTreeViewChildNode;
+        public DelegateRefreshTreeView d_RefreshTreeView;
+        public DelegateSelectTreeViewNode d_SelectTreeViewNode;
+        public DelegateUpdateToolStripComboBoxSelectedDB d_UpdateToolStripComboBoxSelectedDB;
+        #endregion
+
+        #region Settings
+        public string XMLFilename { get; private set; }
+        public bool ShowDatabases { get; set; }
+        public bool ShowDatabaseTables { get; set; }
+        public bool ShowTableColumns { get; set; }
+        public bool ShowTableRecords { get; set; }
+        public bool ShowLogins { get; set; }
+        public Color EditedCellColor { get; set; }
+        public bool ColorizeNumbers { get; set; }
+        public bool ColorizeKeywords { get; set; }
+        public bool ColorizeKeywordsOther { get; set; }
+        public bool ColorizeDatatypes { get; set; }
+        public bool ColorizeComments { get; set; }
+        public bool ColorizeStrings { get; set; }
+        public bool EnableRenderKeywordsToUpper { get; set; }
+        public Color NumbersColor { get; set; }
+        public Color KeywordsColor { get; set; }
+        public Color KeywordsOtherColor { get; set; }
+        public Color DatatypesColor { get; set; }
+        public Color StringsColor { get; set; }
+        public Color CommentsColor { get; set; }
+        #endregion
+
+        #region Properties
+        public SQLGlobal[] SQLConnections
+        {
+            get { return sqlConnections; }
+        }
+
+        /// <summary>Slot of sqlConnections the connection being made goes to.</summary>
+        public int FreeConnection { get; set; }
+
+        public int MaxSQLConnections
+        {
+            get { return c_MAX_SQL_CONNECTIONS; }
+        }
+
+        /// <summary>Slot of the working server queries run on, -1 while none is connected.</summary>
+        public int SelectedConnection
+        {
+            get { return selectedConnection; }
+            set { selectedConnection = value; }
+        }
+
+        /// <summary>The tree node last clicked or expanded.</summary>
+        public TreeNode SelectedNode
+        {
+            get { return selectedNode; }
+        }
+
+        public TabPage SelectedTabPage
+        {
+            get { return sqlTabControl.SelectedTab; }
+        }
+
+        public string SelectedTabPageText
+        {
+            get { return sqlTabControl.SelectedTab.Text; }
+            set { sqlTabControl.SelectedTab.Text = value; }
+        }
+
+        public int SelectedTabPageIndex
+        {
+            get { return sqlTabControl.SelectedIndex; }
+        }
+
+        public bool TSBStopEnable
+        {
+            get { return tsbStop.Enabled; }
+            set { tsbStop.Enabled = value; }
+        }
+        #endregion
+
+        public FrmMain()
+        {
+            InitializeComponent();
+
+            sqlTabControl = new SQLTabControl(this);
+            sqlTabControl.Dock = DockStyle.Fill;
+            sqlTabControl.ContextMenuStrip = cmsEditorTabPage;
+            splitContainerRight.Panel1.Controls.Add(sqlTabControl);
+
+            XMLFilename = Path.Combine(Application.StartupPath, c_SETTINGS_FILE_NAME);
+            XMLSettings.LoadSettingsFromXMLFile(this);
+
+            sqlConnections = new SQLGlobal[c_MAX_SQL_CONNECTIONS];
+            selectedConnection = -1;
+            fConnection = new FrmConnection(this);
+
+            d_AddContextMenuStrip = new DelegateAddContextMenuStrip(AddContextMenuStrip);
+            d_AddTreeViewNode = new DelegateAddTreeViewNode(AddTreeViewNode);
+            d_AddTreeViewChildNode = new DelegateAddTreeViewChildNode(AddTreeViewChildNode);
+            d_RefreshTreeView = new DelegateRefreshTreeView(RefreshTreeView);
+            d_SelectTreeViewNode = new DelegateSelectTreeViewNode(SelectTreeViewNode);
+            d_UpdateToolStripComboBoxSelectedDB = new DelegateUpdateToolStripComboBoxSelectedDB(UpdateToolStripComboBoxSelectedDB);
+        }
+
+        #region Delegate targets (called from worker threads through Invoke)
+        void AddTreeViewNode(TreeNode p_NewNode)
+        {
+            treeViewLeft.Nodes.Add(p_NewNode);
+        }
+
+        void AddTreeViewChildNode(TreeNode p_ParentTreeNode, TreeNode p_NewNode)
+        {
+            p_ParentTreeNode.Nodes.Add(p_NewNode);
+        }
+
+        void RefreshTreeView(TreeNode p_SelectedNode)
+        {
+            treeViewLeft.Refresh();
+        }
+
+        void SelectTreeViewNode(string p_TreeNodeName)
+        {
+            TreeNode[] nodes = treeViewLeft.Nodes.Find(p_TreeNodeName, false);
+            if (nodes.Length > 0)
+            {
+                selectedNode = nodes[0];
+                treeViewLeft.SelectedNode = selectedNode;
+            }
+        }
+
+        /// <summary>
+        /// Fills the toolbar database list with the working server's databases and selects the
+        /// one chosen in the connection dialog, else the first.
+        /// </summary>
+        void UpdateToolStripComboBoxSelectedDB(List<string> p_DBs, string p_SelectedName)
+        {
+            tscbSelectDB.Items.Clear();
+            foreach (string dbName in p_DBs)
+            {
+                tscbSelectDB.Items.Add(dbName);
+            }
+            tscbSelectDB.Enabled = true;
+            if (p_SelectedName != null && p_DBs.Contains(p_SelectedName))
+            {
+                tscbSelectDB.SelectedItem = p_SelectedName;
+            }
+            else if (p_DBs.Count > 0)
+            {
+                tscbSelectDB.SelectedIndex = 0;
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Applies the colour settings to every open query editor and recolours its text.
+        /// </summary>
+        public void UpdateTextColor()
+        {
+            foreach (TabPage tabPage in sqlTabControl.TabPages)
+            {
+                SQLTabPageQueryEditor queryEditor = tabPage as SQLTabPageQueryEditor;
+                if (queryEditor != null)
+                {
+                    SQLSyntaxTextBox textBox = queryEditor.syntaxRichTextBox;
+                    textBox.ColorizeNumbers = ColorizeNumbers;
+                    textBox.ColorizeKeywords = ColorizeKeywords;
+                    textBox.ColorizeKeywordsOther = ColorizeKeywordsOther;
+                    textBox.ColorizeDatatypes = ColorizeDatatypes;
+                    textBox.ColorizeComments = ColorizeComments;
+                    textBox.ColorizeStrings = ColorizeStrings;
+                    textBox.NumbersColor = NumbersColor;
+                    textBox.KeywordsColor = KeywordsColor;
+                    textBox.KeywordsOtherColor = KeywordsOtherColor;
+                    textBox.DatatypesColor = DatatypesColor;
+                    textBox.CommentsColor = CommentsColor;
+                    textBox.StringColor = StringsColor;
+                    textBox.UpdateTextColor();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Brings the window to the front; done through Windows Forms, as there is no user32 here.
+        /// </summary>
+        static bool SetForegroundWindow(IntPtr p_Handle)
+        {
+            Control window = Control.FromHandle(p_Handle);
+            if (window == null)
+            {
+                return false;
+            }
+            window.BringToFront();
+            return true;
+        }
+
         #region Events of ToolStrip buttons
         void tsbStop_Click(object sender, EventArgs e)
         {
             SQLTabPageParent tabPage = sqlTabControl.SelectedTab as SQLTabPageParent;
-            if (tabPage.PageType == PageType.SQLEditorTabPage)
+            if (tabPage.PageType == PageType.QueryEditor)
             {
                 BackgroundWorker worker = sqlTabControl.SelectedSQLTabPageBackgrounWorker;
                 if (worker.WorkerSupportsCancellation == true)
@@ -48,7 +261,7 @@ namespace SQLCommander
         {
             SQLTabPageParent tabPage = sqlTabControl.SelectedTab as SQLTabPageParent;
             
-            if (tabPage.PageType == PageType.SQLEditorTabPage)
+            if (tabPage.PageType == PageType.QueryEditor)
             {
                 if (SelectedConnection != -1)
                 {
@@ -157,7 +370,7 @@ namespace SQLCommander
             SQLTabPageParent tabPage = this.SelectedTabPage as SQLTabPageParent;
             ContextMenuStrip cms = sender as ContextMenuStrip;
 
-            if (tabPage.PageType == PageType.SQLEditorTabPage)
+            if (tabPage.PageType == PageType.QueryEditor)
             {
                 cms.Items["saveThisQueryToolStripMenuItem"].Visible = true;
                 cms.Items["toolStripMenuItemRefreshSepar"].Visible = false;

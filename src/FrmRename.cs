@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using SQLCommander.Classes.Enums;
+using static SQLCommander.Classes.Enums;
 using SQLCommander.Classes;
 
 namespace SQLCommander

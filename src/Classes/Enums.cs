@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 
-using SQLTools = SQLCommander.Classes.SQLTools;
 
 namespace SQLCommander.Classes
 {
@@ -27,7 +26,8 @@ namespace SQLCommander.Classes
         {
             MSSQL,
             MySQL,
-            Firebird
+            Firebird,
+            MSAccess
         }
 
         public enum SQLAuthentication

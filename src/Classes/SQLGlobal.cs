@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 // Firebird 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace SQLCommander.Classes
 {
@@ -1250,7 +1250,7 @@ namespace SQLCommander.Classes
                                         case Enums.QueryType.Dataset:
                                             fbCommand.CommandType = System.Data.CommandType.Text;
                                             fbCommand.CommandText = p_Query.QueryText;
-                                            fbDataAdapter = new FirebirdSql.Data.Firebird.FbDataAdapter();
+                                            fbDataAdapter = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
                                             fbDataAdapter.SelectCommand = fbCommand;
                                             returnValue.Locale = System.Globalization.CultureInfo.InvariantCulture;
                                             fbDataAdapter.Fill(returnValue);

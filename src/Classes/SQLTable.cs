@@ -3,7 +3,7 @@
  * than null.
  */
 using System.Data.SqlClient;
-using SQLCommander.Structs;
+using static SQLCommander.Classes.Structs;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1679,6 +1679,37 @@ namespace SQLCommander.EditorControls
 
         }
         /// <summary>
+        /// Splits a line into the tokens UpdateTextColor walks in step with its scan: each run of
+        /// non-separator characters, and at each comment or string opener ('#', '--', '/*', the
+        /// single quote) the opener together with the run that follows it. Tokens are upper-cased
+        /// unless CaseSensitive is on, as the descriptor tokens they are compared with.
+        /// </summary>
+        String[] GetTokensFromLine(String line, char[] separators)
+        {
+            List<String> tokens = new List<String>();
+            int j = 0;
+            while (j < line.Length)
+            {
+                int start = j;
+                if (line[j] == '#' || line[j] == '\'')
+                    j++;
+                else if (j + 1 < line.Length &&
+                    ((line[j] == '-' && line[j + 1] == '-') || (line[j] == '/' && line[j + 1] == '*')))
+                    j += 2;
+                else if (Array.IndexOf(separators, line[j]) != -1)
+                {
+                    j++;
+                    continue;
+                }
+                while (j < line.Length && Array.IndexOf(separators, line[j]) == -1)
+                    j++;
+                String token = line.Substring(start, j - start);
+                tokens.Add(mCaseSesitive ? token : token.ToUpper());
+            }
+            return tokens.ToArray();
+        }
+
+        /// <summary>
         /// Builds the separator set and the descriptor list from the current colorize flags and
         /// colours. Descriptor order is the match priority UpdateTextColor uses: comments, strings,
         /// keywords, datatypes, then the second keyword group. The colour setters call it again;

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Office = Microsoft.Office.Interop.Excel;
 using SQLCommander.Classes;
-using SQLCommander.Classes.Enums;
+using static SQLCommander.Classes.Enums;
 using SQLCommander.Proceses;
 
 namespace SQLCommander.EditorControls

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SQLCommander.Classes;
+using static SQLCommander.Classes.Enums;
 
 namespace SQLCommander.EditorControls
 {

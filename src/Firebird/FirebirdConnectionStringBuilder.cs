@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 
 namespace SQLCommander.Firebird
@@ -187,7 +187,7 @@ namespace SQLCommander.Firebird
         public long ConnectionLifeTime
         {
             get { return fbConnectionStringBuilder.ConnectionLifeTime; }
-            set { fbConnectionStringBuilder.ConnectionLifeTime = value; }
+            set { fbConnectionStringBuilder.ConnectionLifeTime = (int)value; }
         }
         /// <summary>
         /// Gets or sets the value of Connection string.
@@ -226,7 +226,7 @@ namespace SQLCommander.Firebird
         /// </summary>
         public byte Dialect
         {
-            get { return fbConnectionStringBuilder.Dialect; }
+            get { return (byte)fbConnectionStringBuilder.Dialect; }
             set { fbConnectionStringBuilder.Dialect = value; }
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace SQLCommander.Firebird
         /// </summary>
         public short PacketSize
         {
-            get { return fbConnectionStringBuilder.PacketSize; }
+            get { return (short)fbConnectionStringBuilder.PacketSize; }
             set { fbConnectionStringBuilder.PacketSize = value; }
         }
         /// <summary>
@@ -306,8 +306,8 @@ namespace SQLCommander.Firebird
         /// </summary>
         public int ServerType
         {
-            get { return fbConnectionStringBuilder.ServerType; }
-            set { fbConnectionStringBuilder.ServerType = value; }
+            get { return (int)fbConnectionStringBuilder.ServerType; }
+            set { fbConnectionStringBuilder.ServerType = (FbServerType)value; }
         }
         /// <summary>
         /// Gets or sets the value of User connection string property.

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SQLCommander.Forms;
 using SQLCommander.Classes;
-using SQLCommander.Classes.Enums;
+using static SQLCommander.Classes.Enums;
 
 namespace SQLCommander.Proceses
 {

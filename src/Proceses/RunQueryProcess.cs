@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SQLCommander.Classes;
-using SQLCommander.Classes.Enums;
+using static SQLCommander.Classes.Enums;
 using SQLCommander.EditorControls;
 
 namespace SQLCommander.Proceses

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using SQLCommander.EditorControls;
-using SQLCommander.Classes.Enums;
+using static SQLCommander.Classes.Enums;
 using SQLCommander.Classes;
 
 namespace SQLCommander.Proceses

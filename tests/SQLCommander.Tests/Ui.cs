@@ -1,0 +1,77 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SQLCommander.Tests
+{
+    /// <summary>Drives the program's windows the way a user does, from the test's thread.</summary>
+    static class Ui
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>Clicks a button or menu item, as a user does.</summary>
+        public static void Click(object owner, string name)
+        {
+            object item = Field<object>(owner, name);
+            item.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Handles window messages until the condition holds; fails after the timeout.</summary>
+        public static void PumpUntil(Func<bool> condition, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("condition not met in " + seconds + " s");
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Answers every message box that opens while the action runs by closing it with the
+        /// given result, and returns the texts they showed.
+        /// </summary>
+        public static string AnswerMessageBoxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            string shown = "";
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        shown += form.Text + ": " + Field<string>(form, "msgbox_text") + "\n";
+                        form.DialogResult = answer;
+                        form.Close();
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return shown;
+        }
+    }
+}
