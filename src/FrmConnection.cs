@@ -397,61 +397,70 @@ namespace SQLCommander
                 }
                 else
                 {
-                    switch (this.comboBoxProvider.SelectedIndex)
-                    {
-                        case 0:
-                            #region Leave connection specs by MSSQL provider
-                            //Datbase
-                            if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
-                            {
-                                this.MSSQLConnStrBuilder.InitialCatalog = this.comboBoxDatabase.Text;
-                            }
-                            //Network
-                            this.MSSQLConnStrBuilder.PacketSize = (int)this.numericUpDownNetworkPacketSize.Value;
-                            //Connection
-                            this.MSSQLConnStrBuilder.ConnectTimeout = (int)this.numericUpDownConnectionTimeout.Value;
-                            this.MSSQLConnStrBuilder.MaxPoolSize = (int)this.numericUpDownMaxPoolSize.Value;
-                            this.MSSQLConnStrBuilder.MinPoolSize = (int)this.numericUpDownMinPoolSize.Value;
-                            this.MSSQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
-                            this.MSSQLConnStrBuilder.Replication = this.checkBoxReplication.Checked;
-                            this.MSSQLConnStrBuilder.Encrypt = this.checkBoxEncriptConn.Checked;
-                            #endregion
-                            break;
-                        case 1:
-                            #region Leave connection specs by MYSQL provider
-                            //Datbase
-                            if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
-                            {
-                                this.MySQLConnStrBuilder.Database = this.comboBoxDatabase.Text;
-                            }
-                            //Connection
-                            this.MySQLConnStrBuilder.ConnectionTimeout = (UInt32)this.numericUpDownConnectionTimeout.Value;
-                            this.MySQLConnStrBuilder.MaximumPoolSize = (UInt32)this.numericUpDownMaxPoolSize.Value;
-                            this.MySQLConnStrBuilder.MinimumPoolSize = (UInt32)this.numericUpDownMinPoolSize.Value;
-                            this.MySQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
-                            #endregion
-                            break;
-                        case 2:
-                            #region Leave connection specs by FIREBIRD provider
-                            //Datbase
-                            if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
-                            {
-                                this.FBConnStringBuilder.Database = this.comboBoxDatabase.Text;
-                            }
-                            //Network
-                            this.FBConnStringBuilder.PacketSize = (Int16)this.numericUpDownNetworkPacketSize.Value;
-                            //Connection
-                            this.FBConnStringBuilder.ConnectionTimeout = (Int32)this.numericUpDownConnectionTimeout.Value;
-                            this.FBConnStringBuilder.MaxPoolSize = (Int32)this.numericUpDownMaxPoolSize.Value;
-                            this.FBConnStringBuilder.MinPoolSize = (Int32)this.numericUpDownMinPoolSize.Value;
-                            this.FBConnStringBuilder.Pooling = this.checkBoxPooling.Checked;
-                            #endregion
-                            break;
-                    }
+                    this.saveConnectionSpecs();
                 }
                 this.propertyGridExpSet.Refresh();
             }
         }
+
+        /// <summary>
+        /// Writes the values of the Connection specifications tab to the selected provider's builder
+        /// </summary>
+        private void saveConnectionSpecs()
+        {
+            switch (this.comboBoxProvider.SelectedIndex)
+            {
+                case 0:
+                    #region Leave connection specs by MSSQL provider
+                    //Datbase
+                    if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
+                    {
+                        this.MSSQLConnStrBuilder.InitialCatalog = this.comboBoxDatabase.Text;
+                    }
+                    //Network
+                    this.MSSQLConnStrBuilder.PacketSize = (int)this.numericUpDownNetworkPacketSize.Value;
+                    //Connection
+                    this.MSSQLConnStrBuilder.ConnectTimeout = (int)this.numericUpDownConnectionTimeout.Value;
+                    this.MSSQLConnStrBuilder.MaxPoolSize = (int)this.numericUpDownMaxPoolSize.Value;
+                    this.MSSQLConnStrBuilder.MinPoolSize = (int)this.numericUpDownMinPoolSize.Value;
+                    this.MSSQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
+                    this.MSSQLConnStrBuilder.Replication = this.checkBoxReplication.Checked;
+                    this.MSSQLConnStrBuilder.Encrypt = this.checkBoxEncriptConn.Checked;
+                    #endregion
+                    break;
+                case 1:
+                    #region Leave connection specs by MYSQL provider
+                    //Datbase
+                    if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
+                    {
+                        this.MySQLConnStrBuilder.Database = this.comboBoxDatabase.Text;
+                    }
+                    //Connection
+                    this.MySQLConnStrBuilder.ConnectionTimeout = (UInt32)this.numericUpDownConnectionTimeout.Value;
+                    this.MySQLConnStrBuilder.MaximumPoolSize = (UInt32)this.numericUpDownMaxPoolSize.Value;
+                    this.MySQLConnStrBuilder.MinimumPoolSize = (UInt32)this.numericUpDownMinPoolSize.Value;
+                    this.MySQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
+                    #endregion
+                    break;
+                case 2:
+                    #region Leave connection specs by FIREBIRD provider
+                    //Datbase
+                    if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
+                    {
+                        this.FBConnStringBuilder.Database = this.comboBoxDatabase.Text;
+                    }
+                    //Network
+                    this.FBConnStringBuilder.PacketSize = (Int16)this.numericUpDownNetworkPacketSize.Value;
+                    //Connection
+                    this.FBConnStringBuilder.ConnectionTimeout = (Int32)this.numericUpDownConnectionTimeout.Value;
+                    this.FBConnStringBuilder.MaxPoolSize = (Int32)this.numericUpDownMaxPoolSize.Value;
+                    this.FBConnStringBuilder.MinPoolSize = (Int32)this.numericUpDownMinPoolSize.Value;
+                    this.FBConnStringBuilder.Pooling = this.checkBoxPooling.Checked;
+                    #endregion
+                    break;
+            }
+        }
+
         private void buttonResetAll_Click(object sender, EventArgs e)
         {
             //Resetting properties of specive DB Provider
@@ -854,6 +863,10 @@ namespace SQLCommander
             if (this.comboBoxDatabase.SelectedItem != null)
             {
                 this.nameOfSelectedDB = this.comboBoxDatabase.SelectedItem.ToString();
+            }
+            if (this.tabControlMainForm.SelectedIndex == 1)
+            {
+                this.saveConnectionSpecs();
             }
             //Diasble TabControl
             this.tabControlMainForm.Enabled = false;

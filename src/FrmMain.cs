@@ -164,11 +164,12 @@ namespace SQLCommander
         }
 
         /// <summary>
-        /// Fills the toolbar database list with the working server's databases and selects the
-        /// one chosen in the connection dialog, else the first.
+        /// Keeps the working server's databases with its connection, fills the toolbar database
+        /// list with them and selects the one chosen in the connection dialog, else the first.
         /// </summary>
         void UpdateToolStripComboBoxSelectedDB(List<string> p_DBs, string p_SelectedName)
         {
+            sqlConnections[selectedConnection].Databases = p_DBs;
             tscbSelectDB.Items.Clear();
             foreach (string dbName in p_DBs)
             {

@@ -51,11 +51,11 @@ namespace SQLCommander.Classes
         private const string c_MSSQL_USERNAME_TEXT = "User ID";
         private const string c_MSSQL_PASSWORD_TEXT = "Password";
 
-        private const string c_MYSQL_USERNAME_TEXT = "UserName";
-        private const string c_MYSQL_PASSWORD_TEXT = "Password";
+        private const string c_MYSQL_USERNAME_TEXT = "user id";
+        private const string c_MYSQL_PASSWORD_TEXT = "password";
 
-        private const string c_FIREBIRD_USERNAME_TEXT = "User";
-        private const string c_FIREBIRD_PASSWORD_TEXT = "Password";
+        private const string c_FIREBIRD_USERNAME_TEXT = "user id";
+        private const string c_FIREBIRD_PASSWORD_TEXT = "password";
 
         private string connectionString = "";
         private Enums.SQLProvider provider;

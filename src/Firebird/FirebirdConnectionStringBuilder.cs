@@ -388,7 +388,7 @@ namespace SQLCommander.Firebird
         public bool Remove(string p_Keyword)
         {
             string[] csEntries = ConnectionString.Split(';');
-            ConnectionString = "";
+            string newConnectionString = "";
             bool tmpResult = false;
 
             for (int i = 0; i < csEntries.Length; i++)
@@ -396,15 +396,16 @@ namespace SQLCommander.Firebird
                 string[] keyValue = csEntries[i].Split('=');
                 string key = keyValue[0];
 
-                if (key != p_Keyword)
+                if (string.Compare(key, p_Keyword, true) != 0)
                 {
-                    ConnectionString = ConnectionString + csEntries[i] + ";";
+                    newConnectionString = newConnectionString + csEntries[i] + ";";
                 }
                 else
                 {
                     tmpResult = true;
                 }
             }
+            ConnectionString = newConnectionString;
 
             return tmpResult;
         }

@@ -3,6 +3,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SQLCommander.Tests
 {
     /// <summary>Drives the program's windows the way a user does, from the test's thread.</summary>
@@ -72,6 +74,43 @@ namespace SQLCommander.Tests
                 timer.Dispose();
             }
             return shown;
+        }
+    
+        /// <summary>
+        /// Runs the action that opens a modal dialog of type T and, once it shows, hands the
+        /// dialog to drive.
+        /// </summary>
+        public static void OnDialog<T>(Action show, Action<T> drive) where T : Form
+        {
+            bool seen = false, driven = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    // Driven on the tick after it shows, once its modal loop runs.
+                    if (!driven && form is T && form.Visible)
+                    {
+                        driven = seen;
+                        seen = true;
+                        if (driven)
+                        {
+                            drive((T)form);
+                        }
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                show();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
         }
     }
 }
