@@ -168,6 +168,8 @@ namespace SQLCommander
                 
                 p_FMain.tsbSaveAll.Enabled = false;
                 p_FMain.fileSaveAllToolStripMenuItem.Enabled = false;
+                p_FMain.windowNextPaneToolStripMenuItem.Enabled = false;
+                p_FMain.windowPreviousPaneToolStripMenuItem.Enabled = false;
             }
             if (l_DialogResult == System.Windows.Forms.DialogResult.Cancel || l_SaveQueryResult == System.Windows.Forms.DialogResult.Cancel)
             {
@@ -204,6 +206,8 @@ namespace SQLCommander
 				this.cmsEditorTabPage.Items["saveAllQueriesToolStripMenuItem"].Enabled = true;
 				this.cmsEditorTabPage.Items["closeAllToolStripMenuItem"].Enabled = true;
 				this.cmsEditorTabPage.Items["closeAllButThisToolStripMenuItem"].Enabled = true;
+				this.windowNextPaneToolStripMenuItem.Enabled = true;
+				this.windowPreviousPaneToolStripMenuItem.Enabled = true;
 			}
 		}
 
@@ -737,7 +741,7 @@ namespace SQLCommander
        
         private void closeAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
-           foreach (EditorControls.SQLTabPageParent l_TabPage in this.sqlTabControl.TabPages)
+           foreach (EditorControls.SQLTabPageParent l_TabPage in new System.Collections.ArrayList(this.sqlTabControl.TabPages))
            {
                RemoveSelectedTabPage(this, this.SelectedTabPageIndex);
            }
@@ -762,7 +766,7 @@ namespace SQLCommander
         private void FrmMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             Boolean l_Cancel = false;
-            for (int i = 0; i < this.sqlTabControl.TabCount; i++)
+            for (int i = this.sqlTabControl.TabCount; i > 0; i--)
             {
                 EditorControls.SQLTabPageParent l_TabPage = this.sqlTabControl.SelectedTab as EditorControls.SQLTabPageParent;
                 switch (l_TabPage.PageType)

@@ -241,9 +241,6 @@ namespace SQLCommander
                     // Cancel the asynchronous operation.
                     worker.CancelAsync();
                     tsbStop.Enabled = false;
-
-                    //set default to null
-                    sqlTabControl.SelectedSQLTabPageBackgrounWorker = null;
                 }
             }
         }

@@ -1445,7 +1445,6 @@ namespace SQLCommander.EditorControls
                 {
                     // A line with no tokens is copied as it is.
                     rtf.Append(currentLine);
-                    AddNewLine(rtf);
                     continue; //from the for
                 }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -80,7 +81,7 @@ namespace SQLCommander.Tests
         /// Runs the action that opens a modal dialog of type T and, once it shows, hands the
         /// dialog to drive.
         /// </summary>
-        public static void OnDialog<T>(Action show, Action<T> drive) where T : Form
+        public static void OnDialog<T>(Action show, Action<T> drive, string typeName = null) where T : Form
         {
             bool seen = false, driven = false;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -89,7 +90,7 @@ namespace SQLCommander.Tests
                 foreach (Form form in Application.OpenForms)
                 {
                     // Driven on the tick after it shows, once its modal loop runs.
-                    if (!driven && form is T && form.Visible)
+                    if (!driven && form is T && form.Visible && (typeName == null || form.GetType().Name == typeName))
                     {
                         driven = seen;
                         seen = true;
@@ -110,6 +111,29 @@ namespace SQLCommander.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+        }
+    
+        /// <summary>Answers the file dialog the action opens with the file name and its OK button.</summary>
+        public static void AnswerFileDialog(Action show, string fileName)
+        {
+            OnDialog<Form>(show, form =>
+            {
+                ComboBox name = Descendants(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                name.Text = fileName;
+                Descendants(form).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, "DialogForm");
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
             }
         }
     }
