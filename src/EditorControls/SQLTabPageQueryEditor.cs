@@ -247,6 +247,39 @@ namespace SQLCommander.EditorControls
 			this.DataError += new DataGridViewDataErrorEventHandler(SQLDataGridView_DataError);
 			this.ColumnAdded +=new DataGridViewColumnEventHandler(SQLDataGridView_ColumnAdded);
 		}
+		/// <summary>
+		/// Mono raises no RowValidating when the current row changes, so leaving a row validates
+		/// it; a row already validated is not written again.
+		/// </summary>
+		protected override void OnRowLeave(DataGridViewCellEventArgs e)
+		{
+			base.OnRowLeave(e);
+			OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+		}
+
+		/// <summary>
+		/// The Delete key asks UserDeletingRow for each selected row before it is removed (Mono
+		/// removes them without asking).
+		/// </summary>
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+		{
+			if(e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || IsCurrentCellInEditMode || SelectedRows.Count == 0)
+			{
+				return base.ProcessDataGridViewKey(e);
+			}
+			foreach(DataGridViewRow row in new System.Collections.ArrayList(SelectedRows))
+			{
+				DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+				OnUserDeletingRow(deleting);
+				if(!row.IsNewRow && !deleting.Cancel)
+				{
+					Rows.Remove(row);
+					OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+				}
+			}
+			return true;
+		}
+
 		#region Events
 		private void SQLDataGridView_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
 		{

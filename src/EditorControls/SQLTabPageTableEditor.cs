@@ -57,7 +57,8 @@ namespace SQLCommander.EditorControls
 
             DataGridViewTableData = new SQLDataGridView(p_DataTable);
             DataGridViewTableData.Dock = DockStyle.Fill;
-            DataGridViewTableData.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            // Sized to all cells once the rows are bound: Mono fails to size them while it binds.
+            DataGridViewTableData.DataBindingComplete += delegate { DataGridViewTableData.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells; };
             DataGridViewTableData.DataSource = bs;
             
             this.UseVisualStyleBackColor = true;

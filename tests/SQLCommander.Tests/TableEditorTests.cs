@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SQLCommander.EditorControls;
+using Xunit;
+
+namespace SQLCommander.Tests
+{
+    public class TableEditorTests
+    {
+        /// <summary>Expands shop and opens items from its table menu; returns the editor tab.</summary>
+        static SQLTabPageTableEditor OpenItems(FrmMain main)
+        {
+            TreeView tree = Ui.Field<TreeView>(main, "treeViewLeft");
+            TreeNode shop = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("shop"));
+            shop.Expand();
+            Ui.PumpUntil(() => !shop.Text.Contains("Processing"));
+            TreeNode items = shop.Nodes.Cast<TreeNode>().First(n => n.Text == "items");
+            Ui.Call(main, "treeViewLeft_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(items, MouseButtons.Right, 1, 0, 0));
+            Ui.Click(main, "openTableToolStripMenuItem");
+            SQLTabControl tabs = Ui.Field<SQLTabControl>(main, "sqlTabControl");
+            Ui.PumpUntil(() => tabs.TabCount > 0 && tabs.SelectedTab is SQLTabPageTableEditor && !items.Text.Contains("Processing"));
+            return (SQLTabPageTableEditor)tabs.SelectedTab;
+        }
+
+        static SQLTableToolStrip NavigationBar(SQLTabPageTableEditor page)
+        {
+            return page.Controls.OfType<SQLTableToolStrip>().Single();
+        }
+
+        /// <summary>Types a value into a cell as a user does.</summary>
+        static void Type(DataGridView grid, int row, int column, object value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void OpenTableShowsRowsWithReadOnlyKeyAndOpensOnce()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            Assert.Equal("TBL - items", page.Text);
+            SQLDataGridView grid = page.DataGridViewTableData;
+            Assert.Equal(4, grid.RowCount);
+            Assert.Equal("id (PK) - RO", grid.Columns[0].HeaderText);
+            Assert.True(grid.Columns[0].ReadOnly);
+            Assert.False(grid.Columns[1].ReadOnly);
+            Assert.Equal(NavigationBar(page).PKCellColor, grid.Rows[0].Cells[0].Style.BackColor);
+            Assert.Equal("pear, green", grid.Rows[1].Cells[1].Value);
+
+            SQLTabControl tabs = Ui.Field<SQLTabControl>(main, "sqlTabControl");
+            Ui.Click(main, "tsbNewQuery");
+            OpenItems(main);
+            Assert.Equal(2, tabs.TabCount);
+            Assert.Same(page, tabs.SelectedTab);
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
+        public void EditAndDeleteRowsWriteToTheTable()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLDataGridView grid = page.DataGridViewTableData;
+
+            Type(grid, 0, 1, "apricot");
+            Assert.Equal(main.EditedCellColor, grid.Rows[0].Cells[1].Style.BackColor);
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            Assert.Equal("apricot", Session.Scalar("SELECT name FROM shop.items WHERE id = 1"));
+
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Ui.Click(NavigationBar(page), "tsbDelRec");
+            Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE id = 2")));
+            Assert.Equal(3, grid.RowCount);
+
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Ui.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE id = 1")));
+            Assert.Equal(2, grid.RowCount);
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+    
+        [Fact]
+        public void NavigationBarMovesBetweenRecordsAndRefreshReloads()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLDataGridView grid = page.DataGridViewTableData;
+            SQLTableToolStrip bar = NavigationBar(page);
+            ToolStripTextBox record = Ui.Field<ToolStripTextBox>(bar, "tstbBoxNumOfRec");
+            Assert.Equal("of 3", Ui.Field<ToolStripLabel>(bar, "lblTotalRecs").Text);
+
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Ui.Click(bar, "tsbLastRec");
+            Assert.Equal(2, grid.CurrentCell.RowIndex);
+            Assert.Equal("3", record.Text);
+            Assert.False(Ui.Field<ToolStripButton>(bar, "tsbNextRec").Enabled);
+            Ui.Click(bar, "tsbPrevRec");
+            Assert.Equal(1, grid.CurrentCell.RowIndex);
+            Ui.Click(bar, "tsbFirstRec");
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            Assert.False(Ui.Field<ToolStripButton>(bar, "tsbPrevRec").Enabled);
+            Ui.Click(bar, "tsbNextRec");
+            Assert.Equal(1, grid.CurrentCell.RowIndex);
+
+            record.Text = "3";
+            Ui.Call(record, "OnKeyPress", new KeyPressEventArgs((char)Keys.Enter));
+            Assert.Equal(2, grid.CurrentCell.RowIndex);
+            record.Text = "0";
+            string warning = Ui.AnswerMessageBoxes(() => Ui.Call(record, "OnKeyPress", new KeyPressEventArgs((char)Keys.Enter)));
+            Assert.Contains("You must enter number less that record counts", warning);
+
+            Session.Sql("INSERT INTO shop.items (name, price) VALUES ('fig', 5)");
+            Ui.Click(main, "refreshToolStripMenuItemRefresh");
+            Ui.PumpUntil(() => page.DataGridViewTableData != grid && page.DataGridViewTableData.RowCount == 5);
+            Assert.Equal("id (PK) - RO", page.DataGridViewTableData.Columns[0].HeaderText);
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+    }
+}
