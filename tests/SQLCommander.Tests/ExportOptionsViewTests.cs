@@ -15,12 +15,7 @@ namespace SQLCommander.Tests
         /// <summary>Selects shop.items in the tree and exports it through the table menu.</summary>
         static void Export(FrmMain main, string menuItem, string fileName)
         {
-            TreeView tree = Ui.Field<TreeView>(main, "treeViewLeft");
-            TreeNode shop = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("shop"));
-            shop.Expand();
-            Ui.PumpUntil(() => !shop.Text.Contains("Processing"));
-            TreeNode items = shop.Nodes.Cast<TreeNode>().First(n => n.Text == "items");
-            Ui.Call(main, "treeViewLeft_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(items, MouseButtons.Right, 1, 0, 0));
+            Session.SelectItems(main);
             Ui.OnDialog<FrmExport>(() => Ui.Click(main, menuItem), dialog =>
             {
                 Ui.Field<TextBox>(dialog, "txtBoxFileName").Text = fileName;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -85,6 +86,18 @@ namespace SQLCommander.Tests
                 }
             }
             return "";
+        }
+
+        /// <summary>Expands shop in the tree and right-clicks its table items.</summary>
+        public static TreeNode SelectItems(FrmMain main)
+        {
+            TreeView tree = Ui.Field<TreeView>(main, "treeViewLeft");
+            TreeNode shop = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("shop"));
+            shop.Expand();
+            Ui.PumpUntil(() => !shop.Text.Contains("Processing"));
+            TreeNode items = shop.Nodes.Cast<TreeNode>().First(n => n.Text == "items");
+            Ui.Call(main, "treeViewLeft_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(items, MouseButtons.Right, 1, 0, 0));
+            return items;
         }
 
         public static FrmMain StartConnected()

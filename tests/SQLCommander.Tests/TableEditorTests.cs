@@ -11,12 +11,7 @@ namespace SQLCommander.Tests
         /// <summary>Expands shop and opens items from its table menu; returns the editor tab.</summary>
         static SQLTabPageTableEditor OpenItems(FrmMain main)
         {
-            TreeView tree = Ui.Field<TreeView>(main, "treeViewLeft");
-            TreeNode shop = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("shop"));
-            shop.Expand();
-            Ui.PumpUntil(() => !shop.Text.Contains("Processing"));
-            TreeNode items = shop.Nodes.Cast<TreeNode>().First(n => n.Text == "items");
-            Ui.Call(main, "treeViewLeft_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(items, MouseButtons.Right, 1, 0, 0));
+            TreeNode items = Session.SelectItems(main);
             Ui.Click(main, "openTableToolStripMenuItem");
             SQLTabControl tabs = Ui.Field<SQLTabControl>(main, "sqlTabControl");
             Ui.PumpUntil(() => tabs.TabCount > 0 && tabs.SelectedTab is SQLTabPageTableEditor && !items.Text.Contains("Processing"));
