@@ -248,6 +248,25 @@ namespace SQLCommander.EditorControls
 			this.ColumnAdded +=new DataGridViewColumnEventHandler(SQLDataGridView_ColumnAdded);
 		}
 		/// <summary>
+		/// Each cell takes its column's value type, which the row statements read to quote its
+		/// value (Mono leaves bound cells typed as object).
+		/// </summary>
+		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+		{
+			foreach(DataGridViewRow row in Rows)
+			{
+				foreach(DataGridViewCell cell in row.Cells)
+				{
+					if(cell.ValueType == typeof(object))
+					{
+						cell.ValueType = Columns[cell.ColumnIndex].ValueType;
+					}
+				}
+			}
+			base.OnDataBindingComplete(e);
+		}
+
+		/// <summary>
 		/// Mono raises no RowValidating when the current row changes, so leaving a row validates
 		/// it; a row already validated is not written again.
 		/// </summary>

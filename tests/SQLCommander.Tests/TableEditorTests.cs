@@ -120,5 +120,60 @@ namespace SQLCommander.Tests
             Assert.Equal("id (PK) - RO", page.DataGridViewTableData.Columns[0].HeaderText);
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
         }
+    
+        /// <summary>
+        /// A grid over a table of int, decimal, string and date columns, with the toolstrip the
+        /// table editor puts on it, on the MariaDB connection in slot 0.
+        /// </summary>
+        static SQLDataGridView Grid(FrmMain main, bool withPrimaryKey, out SQLTableToolStrip bar)
+        {
+            main.SQLConnections[0] = new Classes.SQLGlobal("server=127.0.0.1;user id=sqlcmd;password=sqlcmd", Classes.Enums.SQLProvider.MySQL);
+            SQLDataTable table = new SQLDataTable();
+            table.Columns.Add("id", typeof(int));
+            table.Columns.Add("price", typeof(decimal));
+            table.Columns.Add("name", typeof(string));
+            table.Columns.Add("added", typeof(DateTime));
+            table.Rows.Add(7, 2.5m, "o'neil", new DateTime(2026, 1, 2));
+            table.PrimaryKeyCol = new Classes.SQLPrimarykeyColumn();
+            if (withPrimaryKey)
+            {
+                table.PrimaryKeyCol.PrimaryKeyColumnNames.Add("id");
+                table.IndexOfPK.Add(0);
+            }
+            SQLDataGridView grid = new SQLDataGridView(table);
+            Form form = new Form();
+            form.Controls.Add(grid);
+            form.Show();
+            bar = new SQLTableToolStrip(main, grid, new[] { "0", "databases", "shop", "things" });
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Ui.Call(grid, "OnCellBeginEdit", new DataGridViewCellCancelEventArgs(0, 0));
+            return grid;
+        }
+
+        [Fact]
+        public void RowStatementsQuoteEachTypeAndUseTheKeyOrEveryValue()
+        {
+            FrmMain main = new FrmMain();
+            SQLTableToolStrip bar;
+            SQLDataGridView grid = Grid(main, true, out bar);
+            DataGridViewRow row = grid.Rows[0];
+            foreach (DataGridViewCell cell in row.Cells)
+            {
+                cell.Style.BackColor = main.EditedCellColor;
+            }
+            Assert.Equal("UPDATE things SET id = 7, price = 2.5, name = 'o''neil', added = CAST('" + row.Cells[3].Value + "' AS DATETIME) WHERE id = 7",
+                         Ui.Call(bar, "updatingRowQueryText", row));
+            Assert.Equal("INSERT INTO things (id, price, name, added) VALUES (7, 2.5, 'o''neil', CAST('" + row.Cells[3].Value + "' AS DATETIME))",
+                         Ui.Call(bar, "insertingRowQueryText", row));
+            Assert.Equal("DELETE FROM things WHERE id = 7", Ui.Call(bar, "deletingRowQueryText", row));
+
+            grid = Grid(main, false, out bar);
+            row = grid.Rows[0];
+            row.Cells[2].Style.BackColor = main.EditedCellColor;
+            Assert.Equal("UPDATE things SET name = 'o''neil' WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = '" + row.Cells[3].Value + "'",
+                         Ui.Call(bar, "updatingRowQueryText", row));
+            Assert.StartsWith("DELETE FROM things WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = '", (string)Ui.Call(bar, "deletingRowQueryText", row));
+            main.Dispose();
+        }
     }
 }
