@@ -116,10 +116,10 @@ namespace SQLCommander.Proceses
                 if (tableContentTabPage != null)
                 {
                     tabControl.TabPages.Add(tableContentTabPage);
+                    tabControl.SelectedTab = tableContentTabPage;
                     tsbNavBar = new SQLTableToolStrip(fMain, tableContentTabPage.DataGridViewTableData, nodeType);
                     tableContentTabPage.Controls.Add(tsbNavBar);
                     updateEditedTable(tableContentTabPage, aNodeType);
-                    tabControl.SelectedTab = tableContentTabPage;
                     fMain.UpdateButtonsAfterTabPageAdded();
                 }
                 else

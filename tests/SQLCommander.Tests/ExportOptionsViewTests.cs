@@ -61,7 +61,6 @@ namespace SQLCommander.Tests
         public void OptionsApplyToEditorsAndTreeAndAreSavedAndReadBack()
         {
             Session.CreateShop();
-            File.Delete(Path.Combine(Application.StartupPath, "SQLCommander.xml"));
             FrmMain main = Session.StartConnected();
             Ui.Click(main, "tsbNewQuery");
             SQLSyntaxTextBox box = ((SQLTabPageQueryEditor)Ui.Field<SQLTabControl>(main, "sqlTabControl").SelectedTab).syntaxRichTextBox;

@@ -39,9 +39,13 @@ namespace SQLCommander.Tests
                 "INSERT INTO shop.items (name, price) VALUES ('apple', 1.50), ('pear, green', 2.25), ('plum \\\"x\\\"', 3.00);");
         }
 
-        /// <summary>Starts the program as Main does, closing the connection dialog it opens.</summary>
+        /// <summary>
+        /// Starts the program as Main does on its first start (no settings file), closing the
+        /// connection dialog it opens.
+        /// </summary>
         public static FrmMain Start()
         {
+            File.Delete(Path.Combine(Application.StartupPath, "SQLCommander.xml"));
             FrmMain main = new FrmMain();
             Ui.OnDialog<FrmConnection>(main.Show, dialog => dialog.Close());
             return main;

@@ -38,8 +38,10 @@ namespace SQLCommander.Tests
         {
             Session.CreateShop();
             FrmMain main = Session.StartConnected();
+            Ui.Click(main, "tsbNewQuery");
             SQLTabPageTableEditor page = OpenItems(main);
             Assert.Equal("TBL - items", page.Text);
+            Assert.Equal("of 3", Ui.Field<ToolStripLabel>(NavigationBar(page), "lblTotalRecs").Text);
             SQLDataGridView grid = page.DataGridViewTableData;
             Assert.Equal(4, grid.RowCount);
             Assert.Equal("id (PK) - RO", grid.Columns[0].HeaderText);
@@ -49,7 +51,7 @@ namespace SQLCommander.Tests
             Assert.Equal("pear, green", grid.Rows[1].Cells[1].Value);
 
             SQLTabControl tabs = Ui.Field<SQLTabControl>(main, "sqlTabControl");
-            Ui.Click(main, "tsbNewQuery");
+            tabs.SelectedIndex = 0;
             OpenItems(main);
             Assert.Equal(2, tabs.TabCount);
             Assert.Same(page, tabs.SelectedTab);
