@@ -32,7 +32,6 @@ namespace SQLCommander.EditorControls
         public BackgroundWorker SelectedSQLTabPageBackgrounWorker
         {
             get { return SelectedQueryEditor == null ? null : SelectedQueryEditor.bwRunQuery; }
-            set { SelectedQueryEditor.bwRunQuery = value; }
         }
 
         /// <summary>The file the selected query editor is saved to, "" before its first save.</summary>

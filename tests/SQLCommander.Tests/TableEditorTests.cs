@@ -71,6 +71,12 @@ namespace SQLCommander.Tests
             grid.CurrentCell = grid.Rows[1].Cells[1];
             Assert.Equal("apricot", Session.Scalar("SELECT name FROM shop.items WHERE id = 1"));
 
+            Type(grid, 2, 1, "damson");
+            Ui.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.Equal("plum \"x\"", grid.Rows[2].Cells[1].Value);
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            Assert.Equal("plum \"x\"", Session.Scalar("SELECT name FROM shop.items WHERE id = 3"));
+
             grid.ClearSelection();
             grid.Rows[1].Selected = true;
             Ui.Click(NavigationBar(page), "tsbDelRec");
