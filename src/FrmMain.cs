@@ -421,7 +421,7 @@ namespace SQLCommander
                 }
                 
                 sqlConnections[Convert.ToInt32(sqlConnectionInfoArray[0])].AffectRecordInTable(sqlConnectionInfoArray[2], strSQLCommand, false);
-                this.treeViewLeft.SelectedNode.Remove();
+                selectedNode.Remove();
             }
         }
 

@@ -173,11 +173,13 @@ namespace SQLCommander.Tests
             Assert.Equal("renamed", old.Text);
             Assert.Equal(1L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = 'shop' AND table_name = 'renamed'")));
 
-            Tree(main).SelectedNode = old;
+            Assert.Same(Tree(main).Nodes[0], Tree(main).SelectedNode);
             Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(old, MouseButtons.Right, 1, 0, 0));
             Ui.AnswerMessageBoxes(() => Ui.Click(main, "deleteTableToolStripMenuItem"), DialogResult.Yes);
             Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = 'shop' AND table_name = 'renamed'")));
             Assert.DoesNotContain(shop.Nodes.Cast<TreeNode>(), n => n.Text == "renamed");
+            Assert.Single(Tree(main).Nodes);
+            Assert.Same(shop, Child(Tree(main).Nodes[0].Nodes[0], "shop"));
 
             Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(shop, MouseButtons.Right, 1, 0, 0));
             string question = Ui.AnswerMessageBoxes(() => Ui.Click(main, "deleteDBToolStripMenuItem"), DialogResult.No);
