@@ -209,6 +209,8 @@ namespace SQLCommander.EditorControls
     #region Variables
 		/// <summary>The data table shown in the grid</summary>
 		private SQLDataTable dataTable;
+		/// <summary>The row the current cell is moving to, while it moves</summary>
+		private int enteringRow = -1;
 	#endregion
     #region Designer Controls
 		private System.ComponentModel.IContainer components;
@@ -230,7 +232,18 @@ namespace SQLCommander.EditorControls
 		{
 			get { return dataTable.IndexOfPK; }
 		}
+		/// <summary>The currency manager of the bound rows</summary>
+		private CurrencyManager Manager
+		{
+			get { return (CurrencyManager)BindingContext[DataSource, DataMember]; }
+		}
 	#endregion
+
+		/// <summary>
+		/// Raised when a new record is started in the "*" row, on its first edit as .NET does (Mono
+		/// raises DataGridView.UserAddedRow as soon as the row is entered).
+		/// </summary>
+		public new event DataGridViewRowEventHandler UserAddedRow;
 
 		/// <summary>
 		/// Constructor.
@@ -255,25 +268,110 @@ namespace SQLCommander.EditorControls
 		{
 			foreach(DataGridViewRow row in Rows)
 			{
-				foreach(DataGridViewCell cell in row.Cells)
-				{
-					if(cell.ValueType == typeof(object))
-					{
-						cell.ValueType = Columns[cell.ColumnIndex].ValueType;
-					}
-				}
+				TypeCells(row);
 			}
+			Manager.ListChanged -= Manager_ListChanged;
+			Manager.ListChanged += Manager_ListChanged;
 			base.OnDataBindingComplete(e);
 		}
 
+		private void TypeCells(DataGridViewRow row)
+		{
+			foreach(DataGridViewCell cell in row.Cells)
+			{
+				if(cell.ValueType == typeof(object))
+				{
+					cell.ValueType = Columns[cell.ColumnIndex].ValueType;
+				}
+			}
+		}
+
 		/// <summary>
-		/// Mono raises no RowValidating when the current row changes, so leaving a row validates
-		/// it; a row already validated is not written again.
+		/// Mono raises no RowValidating when the current row changes, and RowLeave on every cell
+		/// move, so leaving a row for another validates it; a row already validated is not written
+		/// again.
 		/// </summary>
 		protected override void OnRowLeave(DataGridViewCellEventArgs e)
 		{
 			base.OnRowLeave(e);
-			OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+			if(e.RowIndex != enteringRow)
+			{
+				OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+			}
+		}
+
+		/// <summary>
+		/// Keeps the row the current cell moves to. The currency manager has no position on "*":
+		/// Mono then pulls the current cell back to the last record while "*" is entered, which
+		/// is refused.
+		/// </summary>
+		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+		{
+			if(enteringRow != -1 && enteringRow == NewRowIndex && rowIndex != enteringRow)
+			{
+				return false;
+			}
+			int outerRow = enteringRow;
+			enteringRow = rowIndex;
+			try
+			{
+				return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			}
+			finally
+			{
+				enteringRow = outerRow;
+			}
+		}
+
+		/// <summary>
+		/// Mono adds a record as soon as "*" is entered, and another each time an edit of it ends;
+		/// a record is added on the first edit in "*" instead (OnCellBeginEdit).
+		/// </summary>
+		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// The first edit in the "*" row adds a record through the currency manager in front of
+		/// "*", raises UserAddedRow and goes on in the new record.
+		/// </summary>
+		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+		{
+			if(e.RowIndex != NewRowIndex)
+			{
+				base.OnCellBeginEdit(e);
+				return;
+			}
+			e.Cancel = true;
+			Manager.AddNew();
+			TypeCells(Rows[Manager.Position]);
+			if(UserAddedRow != null)
+			{
+				UserAddedRow(this, new DataGridViewRowEventArgs(Rows[NewRowIndex]));
+			}
+			CurrentCell = Rows[Manager.Position].Cells[e.ColumnIndex];
+			BeginEdit(true);
+		}
+
+		/// <summary>
+		/// Committing a new record reports it added a second time: Mono adds a second grid row for
+		/// it (.NET ignores the repeat), which is removed from the grid.
+		/// </summary>
+		private void Manager_ListChanged(object sender, ListChangedEventArgs e)
+		{
+			if(e.ListChangedType == ListChangedType.ItemAdded && RowCount - 1 > Manager.Count)
+			{
+				Rows.RemoveAt(RowCount - 2);
+			}
+		}
+
+		/// <summary>
+		/// Removes a row and its record through the currency manager (Mono's Rows.Remove on a bound
+		/// grid leaves the record in the table).
+		/// </summary>
+		public void RemoveRow(DataGridViewRow row)
+		{
+			Manager.RemoveAt(row.Index);
 		}
 
 		/// <summary>
@@ -292,7 +390,7 @@ namespace SQLCommander.EditorControls
 				OnUserDeletingRow(deleting);
 				if(!row.IsNewRow && !deleting.Cancel)
 				{
-					Rows.Remove(row);
+					RemoveRow(row);
 					OnUserDeletedRow(new DataGridViewRowEventArgs(row));
 				}
 			}

@@ -799,7 +799,7 @@ namespace SQLCommander.EditorControls
                         this.deletingRowQueryText(_RowDel),
                         false) > 0)
                     {
-                        dgv.Rows.Remove(_RowDel);
+                        dgv.RemoveRow(_RowDel);
                         lblTotalRecs.Text = "of " + Convert.ToString(dgv.RowCount - 1);
                     }
                 }

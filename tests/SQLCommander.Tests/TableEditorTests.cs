@@ -68,8 +68,10 @@ namespace SQLCommander.Tests
 
             Type(grid, 0, 1, "apricot");
             Assert.Equal(main.EditedCellColor, grid.Rows[0].Cells[1].Style.BackColor);
+            Type(grid, 0, 2, 9);
+            Assert.Equal("apple", Session.Scalar("SELECT name FROM shop.items WHERE id = 1"));
             grid.CurrentCell = grid.Rows[1].Cells[1];
-            Assert.Equal("apricot", Session.Scalar("SELECT name FROM shop.items WHERE id = 1"));
+            Assert.Equal("apricot 9.00", Session.Scalar("SELECT CONCAT(name, ' ', price) FROM shop.items WHERE id = 1"));
 
             Type(grid, 2, 1, "damson");
             Ui.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Escape));
@@ -82,12 +84,38 @@ namespace SQLCommander.Tests
             Ui.Click(NavigationBar(page), "tsbDelRec");
             Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE id = 2")));
             Assert.Equal(3, grid.RowCount);
+            Assert.Equal(3, grid.Rows[1].Cells[0].Value);
 
             grid.ClearSelection();
             grid.Rows[0].Selected = true;
             Ui.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
             Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE id = 1")));
             Assert.Equal(2, grid.RowCount);
+            Assert.Equal(3, grid.Rows[0].Cells[0].Value);
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
+        public void NewRowInsertsOneRecordAndShowsItsIdentity()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLDataGridView grid = page.DataGridViewTableData;
+
+            Type(grid, 3, 1, "fig");
+            Type(grid, 3, 2, 5.5m);
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Assert.Equal("fig 5.50", Session.Scalar("SELECT CONCAT(name, ' ', price) FROM shop.items WHERE id = 4"));
+            Assert.Equal(4, grid.Rows[3].Cells[0].Value);
+            Assert.Equal("of 4", Ui.Field<ToolStripLabel>(NavigationBar(page), "lblTotalRecs").Text);
+
+            Type(grid, 4, 1, "kiwi");
+            grid.CurrentCell = grid.Rows[5].Cells[1];
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Assert.Equal(5, grid.Rows[4].Cells[0].Value);
+            Assert.Equal(6, grid.RowCount);
+            Assert.Equal(5L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items")));
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
         }
     
