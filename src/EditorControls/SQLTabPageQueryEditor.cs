@@ -270,8 +270,9 @@ namespace SQLCommander.EditorControls
 			{
 				TypeCells(row);
 			}
-			Manager.ListChanged -= Manager_ListChanged;
-			Manager.ListChanged += Manager_ListChanged;
+			CurrencyManager manager = Manager;
+			manager.ListChanged -= Manager_ListChanged;
+			manager.ListChanged += Manager_ListChanged;
 			base.OnDataBindingComplete(e);
 		}
 
@@ -343,13 +344,15 @@ namespace SQLCommander.EditorControls
 				return;
 			}
 			e.Cancel = true;
-			Manager.AddNew();
-			TypeCells(Rows[Manager.Position]);
+			CurrencyManager manager = Manager;
+			manager.AddNew();
+			DataGridViewRow added = Rows[manager.Position];
+			TypeCells(added);
 			if(UserAddedRow != null)
 			{
 				UserAddedRow(this, new DataGridViewRowEventArgs(Rows[NewRowIndex]));
 			}
-			CurrentCell = Rows[Manager.Position].Cells[e.ColumnIndex];
+			CurrentCell = added.Cells[e.ColumnIndex];
 			BeginEdit(true);
 		}
 
