@@ -381,7 +381,7 @@ namespace SQLCommander.EditorControls
                     }
                     else if (valType == "DateTime")
                     {
-                        sqlString += "CAST('" + p_UpdatingRow.Cells[i].Value.ToString() + "' AS DATETIME)";
+                        sqlString += "CAST('" + string.Format("{0:s}", p_UpdatingRow.Cells[i].Value) + "' AS DATETIME)";
                     }
                     else if (valType.ToLower() == "double" || 
                             valType.ToLower() == "decimal" ||
@@ -557,7 +557,7 @@ namespace SQLCommander.EditorControls
                     }
                     else if (valType == "DateTime")
                     {
-                        sqlString += "CAST('" + p_InsertingRow.Cells[i].Value.ToString() + "' AS DATETIME)";
+                        sqlString += "CAST('" + string.Format("{0:s}", p_InsertingRow.Cells[i].Value) + "' AS DATETIME)";
                     }
                     else if (valType.ToLower() == "double" || 
                             valType.ToLower() == "decimal" || 

@@ -120,6 +120,26 @@ namespace SQLCommander.Tests
         }
     
         [Fact]
+        public void DatesTypedIntoRowsAndNewRecordsAreWritten()
+        {
+            Session.CreateShop();
+            Session.Sql("ALTER TABLE shop.items ADD added DATE; UPDATE shop.items SET added = '2021-03-10'");
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLDataGridView grid = page.DataGridViewTableData;
+
+            Type(grid, 1, 3, new DateTime(2021, 4, 11));
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[0].Cells[1]));
+            Assert.Equal("2021-04-11", Session.Scalar("SELECT CAST(added AS CHAR) FROM shop.items WHERE id = 2"));
+
+            Type(grid, 3, 1, "fig");
+            Type(grid, 3, 3, new DateTime(2023, 6, 7));
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[0].Cells[1]));
+            Assert.Equal("fig 2023-06-07", Session.Scalar("SELECT CONCAT(name, ' ', added) FROM shop.items WHERE id = 4"));
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
         public void NavigationBarMovesBetweenRecordsAndRefreshReloads()
         {
             Session.CreateShop();
@@ -197,9 +217,9 @@ namespace SQLCommander.Tests
             {
                 cell.Style.BackColor = main.EditedCellColor;
             }
-            Assert.Equal("UPDATE things SET id = 7, price = 2.5, name = 'o''neil', added = CAST('" + row.Cells[3].Value + "' AS DATETIME) WHERE id = 7",
+            Assert.Equal("UPDATE things SET id = 7, price = 2.5, name = 'o''neil', added = CAST('2026-01-02T00:00:00' AS DATETIME) WHERE id = 7",
                          Ui.Call(bar, "updatingRowQueryText", row));
-            Assert.Equal("INSERT INTO things (id, price, name, added) VALUES (7, 2.5, 'o''neil', CAST('" + row.Cells[3].Value + "' AS DATETIME))",
+            Assert.Equal("INSERT INTO things (id, price, name, added) VALUES (7, 2.5, 'o''neil', CAST('2026-01-02T00:00:00' AS DATETIME))",
                          Ui.Call(bar, "insertingRowQueryText", row));
             Assert.Equal("DELETE FROM things WHERE id = 7", Ui.Call(bar, "deletingRowQueryText", row));
 
