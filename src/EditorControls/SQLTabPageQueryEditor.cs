@@ -237,6 +237,11 @@ namespace SQLCommander.EditorControls
 		{
 			get { return (CurrencyManager)BindingContext[DataSource, DataMember]; }
 		}
+		/// <summary>True while the current row is a record started in "*" and not yet committed</summary>
+		private bool StartedRecord
+		{
+			get { return CurrentRow != null && CurrentRow.Index == Manager.Position && ((DataRowView)Manager.Current).IsNew; }
+		}
 	#endregion
 
 		/// <summary>
@@ -378,11 +383,40 @@ namespace SQLCommander.EditorControls
 		}
 
 		/// <summary>
-		/// The Delete key asks UserDeletingRow for each selected row before it is removed (Mono
-		/// removes them without asking).
+		/// Escape goes to KeyDown while a record started in "*" is current, as in .NET (Mono hands
+		/// it to ProcessDialogKey).
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			return keyData == Keys.Escape && StartedRecord || base.IsInputKey(keyData);
+		}
+
+		/// <summary>
+		/// Escape in a cell being edited keeps the keyboard in the grid (Mono's CancelEdit drops the
+		/// editing control that has it). Escape in a record started in "*" raises KeyDown and
+		/// cancels the record. The Delete key asks UserDeletingRow for each selected row before it
+		/// is removed (Mono removes them without asking).
 		/// </summary>
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
+			if(e.KeyCode == Keys.Escape && IsCurrentCellInEditMode)
+			{
+				CancelEdit();
+				Focus();
+				if(StartedRecord)
+				{
+					OnKeyDown(e);
+				}
+				return true;
+			}
+			if(e.KeyCode == Keys.Escape && StartedRecord)
+			{
+				int column = CurrentCell.ColumnIndex;
+				Manager.CancelCurrentEdit();
+				CurrentCell = Rows[NewRowIndex].Cells[column];
+				OnUserDeletedRow(new DataGridViewRowEventArgs(CurrentRow));
+				return true;
+			}
 			if(e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || IsCurrentCellInEditMode || SelectedRows.Count == 0)
 			{
 				return base.ProcessDataGridViewKey(e);

@@ -33,6 +33,16 @@ namespace SQLCommander.Tests
             grid.EndEdit();
         }
 
+        /// <summary>Presses a key in a control as the message loop hands it on.</summary>
+        static void Press(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+            {
+                Ui.Call(control, "WndProc", message);
+            }
+        }
+
         [Fact]
         public void OpenTableShowsRowsWithReadOnlyKeyAndOpensOnce()
         {
@@ -119,6 +129,36 @@ namespace SQLCommander.Tests
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
         }
     
+        [Fact]
+        public void EscapeCancelsAStartedRecordAndTheNextEditUpdatesItsRow()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLDataGridView grid = page.DataGridViewTableData;
+            ToolStripLabel total = Ui.Field<ToolStripLabel>(NavigationBar(page), "lblTotalRecs");
+
+            grid.CurrentCell = grid.Rows[3].Cells[1];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = "x";
+            Press(grid.EditingControl, Keys.Escape);
+            Assert.True(grid.Focused);
+            Assert.Equal(4, grid.RowCount);
+            Assert.Equal("of 3", total.Text);
+            Type(grid, 0, 2, 9);
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            Assert.Equal(9m, Session.Scalar("SELECT price FROM shop.items WHERE id = 1"));
+
+            Type(grid, 3, 1, "fig");
+            Press(grid, Keys.Escape);
+            Assert.Equal(4, grid.RowCount);
+            Type(grid, 1, 2, 8);
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Assert.Equal(8m, Session.Scalar("SELECT price FROM shop.items WHERE id = 2"));
+            Assert.Equal(3L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items")));
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
         [Fact]
         public void DatesTypedIntoRowsAndNewRecordsAreWritten()
         {
