@@ -306,6 +306,10 @@ namespace SQLCommander.EditorControls
                         {
                             sqlString += p_DeletingRow.Cells[i].Value.ToString();
                         }
+                        else if (valType == "DateTime")
+                        {
+                            sqlString += "CAST('" + string.Format("{0:s}", p_DeletingRow.Cells[i].Value) + "' AS DATETIME)";
+                        }
                         else if (valType.ToLower() == "double" || valType.ToLower() == "decimal")
                         {
                             sqlString += p_DeletingRow.Cells[i].Value.ToString().Replace(',', '.');
@@ -326,7 +330,7 @@ namespace SQLCommander.EditorControls
                         else
                             sqlString += "'" + p_DeletingRow.Cells[i].Value.ToString().Replace("'", "''") + "'";
                     }
-                    if (i + 1 < p_DeletingRow.Cells.Count && p_DeletingRow.Cells[i + 1].Value.ToString().Length != 0)
+                    if (i + 1 < p_DeletingRow.Cells.Count && p_DeletingRow.Cells[i + 1].Value.ToString().Length != 0 && !sqlString.EndsWith(" WHERE "))
                     {
                         sqlString += " AND ";
                     }
@@ -469,6 +473,10 @@ namespace SQLCommander.EditorControls
                         {
                             sqlString += this.lastValues[i].ToString();
                         }
+                        else if (valType == "DateTime")
+                        {
+                            sqlString += "CAST('" + string.Format("{0:s}", this.lastValues[i]) + "' AS DATETIME)";
+                        }
                         else if (valType.ToLower() == "double" ||
                             valType.ToLower() == "decimal" ||
                             valType.ToLower() == "single")
@@ -490,7 +498,7 @@ namespace SQLCommander.EditorControls
                         }
                         else sqlString += "'" + this.lastValues[i].ToString().Replace("'", "''") + "'";
                     }
-                    if (i + 1 < this.lastValues.Length && this.lastValues[i + 1].ToString().Length != 0)
+                    if (i + 1 < this.lastValues.Length && this.lastValues[i + 1].ToString().Length != 0 && !sqlString.EndsWith(" WHERE "))
                     {
                         sqlString += " AND ";
                     }

@@ -180,6 +180,27 @@ namespace SQLCommander.Tests
         }
 
         [Fact]
+        public void RowsOfATableWithoutKeyWithDatesAndAnEmptyFirstValueAreUpdatedAndDeleted()
+        {
+            Session.CreateShop();
+            Session.Sql("ALTER TABLE shop.items DROP COLUMN id, ADD added DATE; UPDATE shop.items SET added = '2021-03-10'; " +
+                        "UPDATE shop.items SET name = NULL WHERE price = 1.50");
+            FrmMain main = Session.StartConnected();
+            SQLDataGridView grid = OpenItems(main).DataGridViewTableData;
+
+            Type(grid, 0, 1, 9);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[1].Cells[1]));
+            Assert.Equal(1L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE name IS NULL AND price = 9")));
+
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => Ui.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete))));
+            Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE name IS NULL")));
+            Assert.Equal(2L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items")));
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
         public void NavigationBarMovesBetweenRecordsAndRefreshReloads()
         {
             Session.CreateShop();
@@ -266,9 +287,10 @@ namespace SQLCommander.Tests
             grid = Grid(main, false, out bar);
             row = grid.Rows[0];
             row.Cells[2].Style.BackColor = main.EditedCellColor;
-            Assert.Equal("UPDATE things SET name = 'o''neil' WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = '" + row.Cells[3].Value + "'",
+            Assert.Equal("UPDATE things SET name = 'o''neil' WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = CAST('2026-01-02T00:00:00' AS DATETIME)",
                          Ui.Call(bar, "updatingRowQueryText", row));
-            Assert.StartsWith("DELETE FROM things WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = '", (string)Ui.Call(bar, "deletingRowQueryText", row));
+            Assert.Equal("DELETE FROM things WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = CAST('2026-01-02T00:00:00' AS DATETIME)",
+                         Ui.Call(bar, "deletingRowQueryText", row));
             main.Dispose();
         }
     }
