@@ -242,6 +242,11 @@ namespace SQLCommander.EditorControls
 		{
 			get { return CurrentRow != null && CurrentRow.Index == Manager.Position && ((DataRowView)Manager.Current).IsNew; }
 		}
+		/// <summary>True while the current row is a record with edits not yet ended (begun in OnCellBeginEdit)</summary>
+		private bool EditedRecord
+		{
+			get { return CurrentRow != null && CurrentRow.Index == Manager.Position && !((DataRowView)Manager.Current).IsNew && ((DataRowView)Manager.Current).IsEdit; }
+		}
 	#endregion
 
 		/// <summary>
@@ -293,29 +298,35 @@ namespace SQLCommander.EditorControls
 		}
 
 		/// <summary>
-		/// Mono raises no RowValidating when the current row changes, and RowLeave on every cell
-		/// move, so leaving a row for another validates it; a row already validated is not written
-		/// again.
-		/// </summary>
-		protected override void OnRowLeave(DataGridViewCellEventArgs e)
-		{
-			base.OnRowLeave(e);
-			if(e.RowIndex != enteringRow)
-			{
-				OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
-			}
-		}
-
-		/// <summary>
 		/// Keeps the row the current cell moves to. The currency manager has no position on "*":
 		/// Mono then pulls the current cell back to the last record while "*" is entered, which
-		/// is refused.
+		/// is refused. Leaving a row for another validates it first, and the current cell stays
+		/// in the row when RowValidating cancels (Mono raises no RowValidating); a row left ends
+		/// its record's edit.
 		/// </summary>
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
 			if(enteringRow != -1 && enteringRow == NewRowIndex && rowIndex != enteringRow)
 			{
 				return false;
+			}
+			if(CurrentCell != null && rowIndex != CurrentCell.RowIndex)
+			{
+				DataGridViewCellCancelEventArgs validating = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+				if(!EndEdit())
+				{
+					return false;
+				}
+				OnRowValidating(validating);
+				if(validating.Cancel)
+				{
+					Focus();
+					return false;
+				}
+				if(EditedRecord)
+				{
+					Manager.EndCurrentEdit();
+				}
 			}
 			int outerRow = enteringRow;
 			enteringRow = rowIndex;
@@ -326,6 +337,21 @@ namespace SQLCommander.EditorControls
 			finally
 			{
 				enteringRow = outerRow;
+			}
+		}
+
+		/// <summary>
+		/// A click on a cell of another row that the row's validation refuses leaves the selection
+		/// on the current cell (Mono selects the clicked cell).
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			HitTestInfo hit = HitTest(e.X, e.Y);
+			base.OnMouseDown(e);
+			if(hit.Type == DataGridViewHitTestType.Cell && CurrentCell != null && CurrentCell.RowIndex != hit.RowIndex)
+			{
+				ClearSelection();
+				CurrentCell.Selected = true;
 			}
 		}
 
@@ -345,6 +371,7 @@ namespace SQLCommander.EditorControls
 		{
 			if(e.RowIndex != NewRowIndex)
 			{
+				((DataRowView)Rows[e.RowIndex].DataBoundItem).BeginEdit();
 				base.OnCellBeginEdit(e);
 				return;
 			}
@@ -383,19 +410,20 @@ namespace SQLCommander.EditorControls
 		}
 
 		/// <summary>
-		/// Escape goes to KeyDown while a record started in "*" is current, as in .NET (Mono hands
-		/// it to ProcessDialogKey).
+		/// Escape goes to KeyDown while a record started in "*" or edited is current, as in .NET
+		/// (Mono hands it to ProcessDialogKey).
 		/// </summary>
 		protected override bool IsInputKey(Keys keyData)
 		{
-			return keyData == Keys.Escape && StartedRecord || base.IsInputKey(keyData);
+			return keyData == Keys.Escape && (StartedRecord || EditedRecord) || base.IsInputKey(keyData);
 		}
 
 		/// <summary>
 		/// Escape in a cell being edited keeps the keyboard in the grid (Mono's CancelEdit drops the
 		/// editing control that has it). Escape in a record started in "*" raises KeyDown and
-		/// cancels the record. The Delete key asks UserDeletingRow for each selected row before it
-		/// is removed (Mono removes them without asking).
+		/// cancels the record. Escape out of a cell edit puts back the values of an edited record,
+		/// as in .NET (Mono does nothing). The Delete key asks UserDeletingRow for each selected
+		/// row before it is removed (Mono removes them without asking).
 		/// </summary>
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
@@ -415,6 +443,11 @@ namespace SQLCommander.EditorControls
 				Manager.CancelCurrentEdit();
 				CurrentCell = Rows[NewRowIndex].Cells[column];
 				OnUserDeletedRow(new DataGridViewRowEventArgs(CurrentRow));
+				return true;
+			}
+			if(e.KeyCode == Keys.Escape && EditedRecord)
+			{
+				Manager.CancelCurrentEdit();
 				return true;
 			}
 			if(e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || IsCurrentCellInEditMode || SelectedRows.Count == 0)

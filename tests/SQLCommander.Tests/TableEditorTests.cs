@@ -160,6 +160,35 @@ namespace SQLCommander.Tests
         }
 
         [Fact]
+        public void ARefusedRowKeepsTheCurrentCellAndEscapePutsBackTheTableValues()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLDataGridView grid = OpenItems(main).DataGridViewTableData;
+
+            Type(grid, 0, 1, new string('x', 50));
+            string refused = Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[1].Cells[1]);
+            Assert.Single(refused.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Contains("Data too long", refused);
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            Press(grid, Keys.Escape);
+            Assert.Equal("apple", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[1].Cells[1]));
+
+            Type(grid, 1, 1, "quince");
+            grid.CurrentCell = grid.Rows[1].Cells[2];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = "7";
+            Press(grid.EditingControl, Keys.Escape);
+            Press(grid, Keys.Escape);
+            Assert.Equal("pear, green", grid.Rows[1].Cells[1].Value);
+            Type(grid, 1, 2, 8);
+            grid.CurrentCell = grid.Rows[2].Cells[1];
+            Assert.Equal("apple 1.50 | pear, green 8.00", Session.Scalar("SELECT GROUP_CONCAT(name, ' ', price ORDER BY id SEPARATOR ' | ') FROM shop.items WHERE id < 3"));
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
         public void DatesTypedIntoRowsAndNewRecordsAreWritten()
         {
             Session.CreateShop();
