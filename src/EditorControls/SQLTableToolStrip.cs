@@ -753,6 +753,10 @@ namespace SQLCommander.EditorControls
 
         private void dgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            if (this.rowEdited)
+            {
+                return;
+            }
             lastValues = new object[dgv.ColumnCount];
             for (int i = 0; i < this.lastValues.Length; i++)
             {

@@ -230,6 +230,31 @@ namespace SQLCommander.Tests
         }
 
         [Fact]
+        public void EveryEditedCellOfARowWithoutKeyIsWrittenAndEscapePutsBackAllOfThem()
+        {
+            Session.CreateShop();
+            Session.Sql("ALTER TABLE shop.items DROP COLUMN id");
+            FrmMain main = Session.StartConnected();
+            SQLDataGridView grid = OpenItems(main).DataGridViewTableData;
+
+            Type(grid, 0, 0, "apricot");
+            Type(grid, 0, 1, 9);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[1].Cells[0]));
+            Assert.Equal("apricot 9.00", Session.Scalar("SELECT CONCAT(name, ' ', price) FROM shop.items WHERE price = 9"));
+
+            Type(grid, 1, 0, new string('x', 50));
+            Type(grid, 1, 1, 7);
+            Assert.Contains("Data too long", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[2].Cells[0]));
+            Press(grid, Keys.Escape);
+            Assert.Equal("pear, green", grid.Rows[1].Cells[0].Value);
+            Assert.Equal(grid.DefaultCellStyle.BackColor, grid.Rows[1].Cells[0].Style.BackColor);
+            Type(grid, 1, 1, 8);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[2].Cells[0]));
+            Assert.Equal("pear, green", Session.Scalar("SELECT name FROM shop.items WHERE price = 8"));
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
         public void NavigationBarMovesBetweenRecordsAndRefreshReloads()
         {
             Session.CreateShop();
