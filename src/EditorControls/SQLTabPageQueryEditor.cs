@@ -211,6 +211,9 @@ namespace SQLCommander.EditorControls
 		private SQLDataTable dataTable;
 		/// <summary>The row the current cell is moving to, while it moves</summary>
 		private int enteringRow = -1;
+		/// <summary>A record started in "*" that a refused value ended (Mono's EndEdit ends the
+		/// currency manager's edit when a commit fails, which adds the record to the table)</summary>
+		private DataRow refusedRecord;
 	#endregion
     #region Designer Controls
 		private System.ComponentModel.IContainer components;
@@ -240,7 +243,7 @@ namespace SQLCommander.EditorControls
 		/// <summary>True while the current row is a record started in "*" and not yet committed</summary>
 		private bool StartedRecord
 		{
-			get { return CurrentRow != null && CurrentRow.Index == Manager.Position && ((DataRowView)Manager.Current).IsNew; }
+			get { return CurrentRow != null && CurrentRow.Index == Manager.Position && (((DataRowView)Manager.Current).IsNew || ((DataRowView)Manager.Current).Row == refusedRecord); }
 		}
 		/// <summary>True while the current row is a record with edits not yet ended (begun in OnCellBeginEdit)</summary>
 		private bool EditedRecord
@@ -327,6 +330,7 @@ namespace SQLCommander.EditorControls
 				{
 					Manager.EndCurrentEdit();
 				}
+				refusedRecord = null;
 			}
 			int outerRow = enteringRow;
 			enteringRow = rowIndex;
@@ -440,7 +444,14 @@ namespace SQLCommander.EditorControls
 			if(e.KeyCode == Keys.Escape && StartedRecord)
 			{
 				int column = CurrentCell.ColumnIndex;
-				Manager.CancelCurrentEdit();
+				if(((DataRowView)Manager.Current).Row == refusedRecord)
+				{
+					Manager.RemoveAt(Manager.Position);
+				}
+				else
+				{
+					Manager.CancelCurrentEdit();
+				}
 				CurrentCell = Rows[NewRowIndex].Cells[column];
 				OnUserDeletedRow(new DataGridViewRowEventArgs(CurrentRow));
 				return true;
@@ -465,6 +476,18 @@ namespace SQLCommander.EditorControls
 				}
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// Keeps a record started in "*" whose value is refused, which Mono's failed commit ends.
+		/// </summary>
+		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+		{
+			if(StartedRecord)
+			{
+				refusedRecord = ((DataRowView)Manager.Current).Row;
+			}
+			base.OnDataError(displayErrorDialogIfNoHandler, e);
 		}
 
 		#region Events

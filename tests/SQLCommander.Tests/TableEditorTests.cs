@@ -189,6 +189,35 @@ namespace SQLCommander.Tests
         }
 
         [Fact]
+        public void EscapeRemovesANewRecordWithAValueTheGridRefusesAndACorrectedOneIsInserted()
+        {
+            Session.CreateShop();
+            Session.Sql("ALTER TABLE shop.items ADD added DATE");
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLDataGridView grid = page.DataGridViewTableData;
+
+            Type(grid, 3, 1, "fig");
+            Assert.Contains("soon is not a valid value", Ui.AnswerMessageBoxes(() => Type(grid, 3, 3, "soon")));
+            Press(grid.EditingControl, Keys.Escape);
+            Press(grid, Keys.Escape);
+            Assert.Equal(4, grid.RowCount);
+            Assert.Equal("of 3", Ui.Field<ToolStripLabel>(NavigationBar(page), "lblTotalRecs").Text);
+            Type(grid, 1, 2, 8);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[0].Cells[1]));
+            Assert.Equal(8m, Session.Scalar("SELECT price FROM shop.items WHERE id = 2"));
+
+            Type(grid, 3, 1, "fig");
+            Ui.AnswerMessageBoxes(() => Type(grid, 3, 3, "soon"));
+            grid.EditingControl.Text = Convert.ToString(new DateTime(2025, 5, 5), System.Globalization.CultureInfo.CurrentCulture);
+            grid.EndEdit();
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[0].Cells[1]));
+            Assert.Equal(4, grid.Rows[3].Cells[0].Value);
+            Assert.Equal("fig 2025-05-05", Session.Scalar("SELECT CONCAT(name, ' ', added) FROM shop.items WHERE id = 4"));
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
+        [Fact]
         public void DatesTypedIntoRowsAndNewRecordsAreWritten()
         {
             Session.CreateShop();
