@@ -300,12 +300,15 @@ namespace SQLCommander
             //Firt page is logon panel
             if (this.tabControlMainForm.SelectedIndex == 0)
             {
-                //Resizing form and controls size
-                this.buttonConnect.Location = new System.Drawing.Point(this.buttonConnect.Location.X, this.buttonConnect.Location.Y - c_MAIN_FORM_SIZE_DIFFERENCE);
-                this.buttonCancel.Location = new System.Drawing.Point(this.buttonCancel.Location.X, this.buttonCancel.Location.Y - c_MAIN_FORM_SIZE_DIFFERENCE);
-                this.buttonHelp.Location = new System.Drawing.Point(this.buttonHelp.Location.X, this.buttonHelp.Location.Y - c_MAIN_FORM_SIZE_DIFFERENCE);
-                this.tabControlMainForm.Size = new Size(this.tabControlMainForm.Size.Width, this.tabControlMainForm.Size.Height - c_MAIN_FORM_SIZE_DIFFERENCE);
-                this.Size = new Size(this.Size.Width, this.Size.Height - c_MAIN_FORM_SIZE_DIFFERENCE);
+                if (this.isFormExpanded)
+                {
+                    //Resizing form and controls size
+                    this.buttonConnect.Location = new System.Drawing.Point(this.buttonConnect.Location.X, this.buttonConnect.Location.Y - c_MAIN_FORM_SIZE_DIFFERENCE);
+                    this.buttonCancel.Location = new System.Drawing.Point(this.buttonCancel.Location.X, this.buttonCancel.Location.Y - c_MAIN_FORM_SIZE_DIFFERENCE);
+                    this.buttonHelp.Location = new System.Drawing.Point(this.buttonHelp.Location.X, this.buttonHelp.Location.Y - c_MAIN_FORM_SIZE_DIFFERENCE);
+                    this.tabControlMainForm.Size = new Size(this.tabControlMainForm.Size.Width, this.tabControlMainForm.Size.Height - c_MAIN_FORM_SIZE_DIFFERENCE);
+                    this.Size = new Size(this.Size.Width, this.Size.Height - c_MAIN_FORM_SIZE_DIFFERENCE);
+                }
                 switch (this.comboBoxProvider.SelectedIndex)
                 {
                     case 0:

@@ -66,6 +66,7 @@ namespace SQLCommander
             }
             else
             {
+                l_Result = System.Windows.Forms.DialogResult.OK;
                 this.sqlTabControl.QueryTextBox.SaveFile(this.sqlTabControl.SelectedSQLTabPageSavename, System.Windows.Forms.RichTextBoxStreamType.PlainText);
                 if (this.sqlTabControl.SelectedTab.Text.Substring(this.sqlTabControl.SelectedTab.Text.Length - 1, 1) == "*")
                 {
@@ -86,6 +87,9 @@ namespace SQLCommander
             {
                 case Classes.Enums.PageType.QueryEditor:
                     {
+                        // The tab being closed is selected while it is saved and its worker stopped.
+                        System.Windows.Forms.TabPage l_SelectedTab = p_FMain.sqlTabControl.SelectedTab;
+                        p_FMain.sqlTabControl.SelectedTab = l_TabPage;
                         if (p_FMain.sqlTabControl.IsTabNotSaved(p_TabPageIndex) == true)
                         {
                             l_DialogResult = System.Windows.Forms.MessageBox.Show(p_FMain,
@@ -139,6 +143,10 @@ namespace SQLCommander
                                 }
                                 p_FMain.sqlTabControl.TabPages.Remove(p_FMain.sqlTabControl.TabPages[p_TabPageIndex]);                                
                             }
+                        }
+                        if (p_FMain.sqlTabControl.TabPages.Contains(l_SelectedTab))
+                        {
+                            p_FMain.sqlTabControl.SelectedTab = l_SelectedTab;
                         }
                         break;
                     }
@@ -499,9 +507,9 @@ namespace SQLCommander
                 this.treeViewLeft.Nodes.Remove(this.selectedNode);
                 if (l_SelectedNodeName == this.selectedConnection)
                 {
-                    if (this.sqlConnections[0] != null)
+                    if (this.treeViewLeft.Nodes.Count > 0)
                     {
-                        this.selectedConnection = 0;
+                        this.selectedConnection = Convert.ToInt32(this.treeViewLeft.Nodes[0].Name);
                         this.treeViewLeft.SelectedNode = this.treeViewLeft.Nodes[0];
                         this.treeViewLeft.Nodes[0].ImageIndex = 0;
                         this.treeViewLeft.Nodes[0].SelectedImageIndex = 0;
@@ -523,7 +531,7 @@ namespace SQLCommander
 
         private void setAsWorkingServerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeNode l_TreeNode = this.treeViewLeft.Nodes[this.selectedConnection];
+            System.Windows.Forms.TreeNode l_TreeNode = this.treeViewLeft.Nodes[this.selectedConnection.ToString()];
             this.selectedConnection = Convert.ToInt32(this.selectedNode.Name);
             this.tscbSelectDB.Items.Clear();
             foreach (string l_DatabaseName in this.sqlConnections[this.selectedConnection].Databases)
@@ -772,6 +780,7 @@ namespace SQLCommander
                 switch (l_TabPage.PageType)
                 {
                     case Classes.Enums.PageType.QueryEditor:
+                    case Classes.Enums.PageType.TableEditor:
                         {
                             if (RemoveSelectedTabPage(this, this.SelectedTabPageIndex) == false)
                             {

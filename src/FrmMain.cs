@@ -548,6 +548,7 @@ namespace SQLCommander
         {
             SetForegroundWindow(this.Handle);
             this.Activate();
+            this.Layout -= new System.Windows.Forms.LayoutEventHandler(this.FrmMain_Layout);
         }
         #endregion
 

@@ -124,7 +124,12 @@ namespace SQLCommander
 
 		private void btnChangedCellColor_Click(object sender, System.EventArgs e)
 		{
+			Color textColor = this.lblEditedCellColor.ForeColor;
+			// SetLabelColor sets ForeColor; the edited cell colour is the label's BackColor.
+			this.lblEditedCellColor.ForeColor = this.lblEditedCellColor.BackColor;
 			this.SetLabelColor(this.lblEditedCellColor);
+			this.lblEditedCellColor.BackColor = this.lblEditedCellColor.ForeColor;
+			this.lblEditedCellColor.ForeColor = textColor;
 		}
 
 		private void btnNumberColor_Click(object sender, System.EventArgs e)

@@ -16,15 +16,15 @@ namespace SQLCommander.Classes
     {
         private const string c_MSSQL_DATABASE_COMMAND = @"SELECT name FROM master.dbo.sysdatabases";
         private const string c_MYSQL_DATABASE_COMMAND = @"SHOW DATABASES";
-        private const string c_FIREBIRD_DATABASE_COMMAND = @"SHOW DATABASES";
+        private const string c_FIREBIRD_DATABASE_COMMAND = @"SELECT MON$DATABASE_NAME FROM MON$DATABASE";
 
         private const string c_MSSQL_TABLE_COMMAND = @"EXEC sp_tables @TABLE_TYPE = ""'SYSTEM TABLE', 'TABLE'""";
         private const string c_MYSQL_TABLE_COMMAND = @"SHOW tables";
-        private const string c_FIREBIRD_TABLE_COMMAND = @"SHOW tables";
+        private const string c_FIREBIRD_TABLE_COMMAND = @"SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATIONS WHERE RDB$SYSTEM_FLAG = 0 AND RDB$VIEW_BLR IS NULL ORDER BY 1";
 
         private const string c_MSSQL_LOGINS_COMMAND = @"SELECT name FROM master.dbo.syslogins";
         private const string c_MYSQL_LOGINS_COMMAND = @"USE mysql; SELECT User, Host FROM user;";
-        private const string c_FIREBIRD_LOGINS_COMMAND = @"SHOW DATABASES";
+        private const string c_FIREBIRD_LOGINS_COMMAND = @"SELECT TRIM(SEC$USER_NAME) FROM SEC$USERS";
 
         private const string c_MSSQL_GET_PRIMARYKEY_COLUMNNAME_COMMAND_START = @"SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS T INNER JOIN INFORMATION_SCHEMA.KEY_COLUMN_USAGE K ON T.CONSTRAINT_NAME = K.CONSTRAINT_NAME WHERE T.CONSTRAINT_TYPE = 'PRIMARY KEY' AND T.TABLE_NAME = '";
         private const string c_MSSQL_GET_PRIMARYKEY_COLUMNNAME_COMMAND_END = @"' ORDER BY T.TABLE_NAME, K.ORDINAL_POSITION";
@@ -40,7 +40,7 @@ namespace SQLCommander.Classes
         private const string c_MSSQL_GET_TABLE_COLUMNS_END = @"' ORDER BY ordinal_position";
 
         private const string c_MYSQL_GET_TABLE_COLUMNS_START = @"SELECT column_name, data_type, character_maximum_length, character_octet_length, numeric_precision, numeric_scale, character_set_name, collation_name, is_nullable, extra FROM INFORMATION_SCHEMA.COLUMNS WHERE table_name = '";
-        private const string c_MYSQL_GET_TABLE_COLUMNS_END = @"' ORDER BY ordinal_position";
+        private const string c_MYSQL_GET_TABLE_COLUMNS_END = @"' AND table_schema = @schema ORDER BY ordinal_position";
 
         private const string c_MSSQL_GET_RELATIONSHIPS = @"SELECT t.constraint_name, constraint_type, column_name FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS T INNER JOIN INFORMATION_SCHEMA.KEY_COLUMN_USAGE K ON T.CONSTRAINT_NAME = K.CONSTRAINT_NAME WHERE T.TABLE_NAME = '";
         private const string c_MYSQL_GET_PRIMARY_KEYS_START = @"SELECT column_name, constraint_name FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE WHERE constraint_name = 'PRIMARY' AND constraint_schema = '";
@@ -234,6 +234,7 @@ namespace SQLCommander.Classes
                         connectionOpened = true;
                         mssqlpar = new SqlParameter();
                         mssqlpar.ParameterName = "@RET_ID";
+                        mssqlpar.SqlDbType = SqlDbType.Int;
                         mssqlpar.Size = 4;
                         mssqlpar.Direction = ParameterDirection.Output;
                     }
@@ -243,7 +244,10 @@ namespace SQLCommander.Classes
                     }
                     finally
                     {
-                        mssqlConnection.Close();
+                        if (mssqlConnection != null)
+                        {
+                            mssqlConnection.Close();
+                        }
                     }
                     break;
 
@@ -264,7 +268,10 @@ namespace SQLCommander.Classes
                     }
                     finally
                     {
-                        mysqlConnection.Close();
+                        if (mysqlConnection != null)
+                        {
+                            mysqlConnection.Close();
+                        }
                     }
                     break;
                 case Enums.SQLProvider.Firebird:
@@ -285,7 +292,10 @@ namespace SQLCommander.Classes
                     }
                     finally
                     {
-                        fbConnection.Close();
+                        if (fbConnection != null)
+                        {
+                            fbConnection.Close();
+                        }
                     }
                     break;
 
@@ -311,10 +321,10 @@ namespace SQLCommander.Classes
         }
 
         /// <summary>
-        /// Quotes a database name for use in a USE statement
+        /// Quotes a database or table name for use in a statement
         /// </summary>
         /// <param name="p_Name">Name of the Database</param>
-        private string QuoteIdentifier(string p_Name)
+        public string QuoteIdentifier(string p_Name)
         {
             string name = p_Name ?? "";
             switch (provider)
@@ -605,7 +615,7 @@ namespace SQLCommander.Classes
                     fbCommand = new FbCommand();
                     fbCommand.Connection = fbConnection;
                     fbCommand.CommandType = CommandType.Text;
-                    fbCommand.CommandText = "USE " + QuoteIdentifier(p_DatabaseName) + "; " + c_FIREBIRD_TABLE_COMMAND;
+                    fbCommand.CommandText = c_FIREBIRD_TABLE_COMMAND;
                     try
                     {
                         fbConnection.Open();
@@ -680,6 +690,8 @@ namespace SQLCommander.Classes
                             while (mssqlDataReader.Read())
                             {
                                 #region BuildListOfColumns
+                                maxCharacterLenght = maxOctetLenght = numericPrecision = numericScale = -1;
+                                characterSet = collation = "";
                                 if (!mssqlDataReader.IsDBNull(2))
                                 {
                                     maxCharacterLenght = mssqlDataReader.GetInt32(2);
@@ -712,7 +724,7 @@ namespace SQLCommander.Classes
                                 {
                                     allowsNull = false;
                                 }
-                                if (mssqlDataReader.GetInt32(9) == 1)
+                                if (!mssqlDataReader.IsDBNull(9) && mssqlDataReader.GetInt32(9) == 1)
                                 {
                                     autoIdent = true;
                                 }
@@ -783,6 +795,7 @@ namespace SQLCommander.Classes
                     mysqlCommand.Connection = mysqlConnection;
                     mysqlCommand.CommandType = CommandType.Text;
                     mysqlCommand.CommandText = c_MYSQL_GET_TABLE_COLUMNS_START + EscapeLiteral(p_TableName) + c_MYSQL_GET_TABLE_COLUMNS_END;
+                    mysqlCommand.Parameters.AddWithValue("@schema", p_DatabaseName);
                     try
                     {
                         mysqlConnection.Open();
@@ -792,13 +805,15 @@ namespace SQLCommander.Classes
                             while (mysqlDataReader.Read())
                             {
                                 #region BuildListOfColumns
+                                maxCharacterLenght = maxOctetLenght = numericPrecision = numericScale = -1;
+                                characterSet = collation = "";
                                 if (!mysqlDataReader.IsDBNull(2))
                                 {
-                                    maxCharacterLenght = mysqlDataReader.GetInt32(2);
+                                    maxCharacterLenght = (int)Math.Min(mysqlDataReader.GetInt64(2), int.MaxValue);
                                 }
                                 if (!mysqlDataReader.IsDBNull(3))
                                 {
-                                    maxOctetLenght = mysqlDataReader.GetInt32(3);
+                                    maxOctetLenght = (int)Math.Min(mysqlDataReader.GetInt64(3), int.MaxValue);
                                 }
                                 if (!mysqlDataReader.IsDBNull(4))
                                 {
@@ -1062,7 +1077,7 @@ namespace SQLCommander.Classes
                     fbCommand = new FbCommand();
                     fbCommand.Connection = fbConnection;
                     fbCommand.CommandType = CommandType.Text;
-                    fbCommand.CommandText = c_FIREBIRD_DATABASE_COMMAND;
+                    fbCommand.CommandText = c_FIREBIRD_LOGINS_COMMAND;
                     try
                     {
                         fbConnection.Open();
@@ -1299,6 +1314,7 @@ namespace SQLCommander.Classes
                             mssqlCommand.CommandText = p_QueryText + "; SET @RET_ID=SCOPE_IDENTITY()";
                             if (!mssqlCommand.Parameters.Contains(mssqlpar))
                             {
+                                mssqlpar = (SqlParameter)((ICloneable)mssqlpar).Clone();
                                 mssqlCommand.Parameters.Add(mssqlpar);
                             }
                         }

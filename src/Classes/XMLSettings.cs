@@ -17,9 +17,9 @@ namespace SQLCommander.Classes
             }
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(p_Filename);
             try
             {
+                xmlDoc.Load(p_Filename);
                 bool isConnInFile = false;
                 XmlNodeList nodeList;
                 
@@ -114,9 +114,9 @@ namespace SQLCommander.Classes
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
-                xmlDoc.Load(p_Filename);
                 try
                 {
+                    xmlDoc.Load(p_Filename);
                     XmlElement rootElement = (XmlElement)xmlDoc.SelectSingleNode("/sqlcommander/connections");
                     if (rootElement != null)
                     {
@@ -152,10 +152,10 @@ namespace SQLCommander.Classes
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
-                xmlDoc.Load(pFormMain.XMLFilename);
 
                 try
                 {
+                    xmlDoc.Load(pFormMain.XMLFilename);
                     XmlElement rootElement = xmlDoc.DocumentElement;
                     if (rootElement != null)
                     {
@@ -394,19 +394,19 @@ namespace SQLCommander.Classes
                 pFormMain.ShowTableColumns = true;
                 pFormMain.ShowTableRecords = true;
                 pFormMain.ShowLogins = true;
-                pFormMain.EditedCellColor = Color.FromArgb(0xFF, 0xC8, 0xC8);
+                pFormMain.EditedCellColor = Color.FromArgb(0xFE, 0xBE, 0xFE);
                 pFormMain.ColorizeNumbers = true;
                 pFormMain.ColorizeKeywords = true;
                 pFormMain.ColorizeKeywordsOther = true;
                 pFormMain.ColorizeDatatypes = true;
                 pFormMain.ColorizeComments = true;
                 pFormMain.ColorizeStrings = true;
-                pFormMain.EnableRenderKeywordsToUpper = false;
+                pFormMain.EnableRenderKeywordsToUpper = true;
                 pFormMain.NumbersColor = Color.FromArgb(0xFF, 0x00, 0x00);
                 pFormMain.KeywordsColor = Color.FromArgb(0x00, 0x00, 0xFF);
                 pFormMain.KeywordsOtherColor = Color.FromArgb(0x80, 0x80, 0x80);
                 pFormMain.DatatypesColor = Color.FromArgb(0xE3, 0x6C, 0x0A);
-                pFormMain.StringsColor = Color.FromArgb(0xFF, 0x00, 0x00);
+                pFormMain.StringsColor = Color.FromArgb(0x80, 0x00, 0x00);
                 pFormMain.CommentsColor = Color.FromArgb(0x00, 0x80, 0x00);
             }
         }

@@ -45,7 +45,7 @@ namespace SQLCommander.EditorControls
 			if( 
 				!Char.IsDigit( e.KeyChar ) && 
 				e.KeyChar != Convert.ToChar( Keys.Back ) &&
-				e.KeyChar != Convert.ToChar( Keys.Delete ) &&
+				e.KeyChar != (char)127 &&
                 e.KeyChar != Convert.ToChar(Keys.Enter)
 				)
 			{

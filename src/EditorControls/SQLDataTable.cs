@@ -30,6 +30,8 @@ namespace SQLCommander.EditorControls
             container.Add(this);
 
 			InitializeComponent();
+
+            IndexOfPK = new List<int>();
 		}
 
         protected override void Dispose(bool disposing)

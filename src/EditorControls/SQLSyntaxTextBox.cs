@@ -722,6 +722,7 @@ namespace SQLCommander.EditorControls
             Text = redoInfo.Text;
             SelectionStart = redoInfo.CursorLocation;
             SetScrollPos(redoInfo.ScrollPos);
+            mLastInfo = redoInfo;
 
             mIsUndo = false;
         }
@@ -1056,7 +1057,7 @@ namespace SQLCommander.EditorControls
             Point location = this.GetPositionFromCharIndex(SelectionStart);
             
             //Find the corresponding screen
-            Screen screen = Screen.FromPoint(location);
+            Screen screen = Screen.FromPoint(PointToScreen(location));
 
             //Offset the form to an appropriate place.
             Point offsetLocation = new Point(
@@ -1079,7 +1080,7 @@ namespace SQLCommander.EditorControls
             // A list that would run past the bottom of the screen is moved above the caret line
             // instead, using the list height.
             if (r.Bottom > screen.Bounds.Bottom)
-                r.Y = location.Y - 2 - r.Height;
+                r.Y = PointToScreen(location).Y - 2 - r.Height;
             // When called after an edit (UpdateTextColor passes false), the list keeps its current
             // left edge and only follows the caret vertically.
             if (!moveHorizontly)

@@ -96,6 +96,10 @@ namespace SQLCommander.EditorControls
 					queryText = syntaxRichTextBox.Text;
 				}
 
+				foreach(TabPage l_ResultPage in new System.Collections.ArrayList(sqlResultTabControl.TabPages))
+				{
+					l_ResultPage.Dispose();
+				}
 				sqlResultTabControl.TabPages.Clear();
 
 				bwRunQuery = new BackgroundWorker();

@@ -800,8 +800,9 @@ namespace SQLCommander.EditorControls
             {
                 selectedRowIdArray[i] = dgv.SelectedRows[i].Index;
             }
+            Array.Sort(selectedRowIdArray);
 
-            for (int i = 0; i < selectedRowIdArray.Length; i++)
+            for (int i = selectedRowIdArray.Length - 1; i > -1; i--)
             {
                 DataGridViewRow _RowDel = dgv.Rows[selectedRowIdArray[i]];
                 if (_RowDel.Index != dgv.RowCount - 1)

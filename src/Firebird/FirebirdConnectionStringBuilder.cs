@@ -115,7 +115,7 @@ namespace SQLCommander.Firebird
             string[] csEntries = p_ConnectionString.Split(';');
             foreach (string csEntry in csEntries)
             {
-                string[] keyValue = csEntry.Split('=');
+                string[] keyValue = csEntry.Split(new char[] { '=' }, 2);
                 string key = keyValue[0];
                 string value = keyValue.Length > 1 ? keyValue[1] : "";
 
@@ -330,7 +330,7 @@ namespace SQLCommander.Firebird
             try
             {
                 fbConnectionStringBuilder.ConnectionString = 
-                    fbConnectionStringBuilder.ConnectionString + " " + p_Keyword + "=" + p_Value.ToString();
+                    fbConnectionStringBuilder.ConnectionString + ";" + p_Keyword + "=" + p_Value.ToString();
             }
             catch (Exception ex)
             {
@@ -343,6 +343,7 @@ namespace SQLCommander.Firebird
         /// </summary>
         public void Clear()
         {
+            fbConnectionStringBuilder.Clear();
             fbConnectionStringBuilder.PacketSize = c_FB_PACKET_SIZE;
             fbConnectionStringBuilder.MaxPoolSize = c_FB_MAX_POOL_SIZE;
             fbConnectionStringBuilder.Pooling = c_FB_POOLING;

@@ -67,7 +67,8 @@ namespace SQLCommander.Proceses
                     }
                     if (AlreadyExist)
                     {
-                        fMain.FreeConnection--;
+                        fMain.SQLConnections[fMain.FreeConnection] = null;
+                        fMain.FreeConnection = ExistingConnectionIndex;
                         fMain.Invoke(fMain.d_SelectTreeViewNode, ExistingConnectionIndex.ToString());
                         fMain.SelectedConnection = ExistingConnectionIndex;
                     }
@@ -123,12 +124,16 @@ namespace SQLCommander.Proceses
                     XMLSettings.WriteNewConnection(fMain.XMLFilename, fMain.SQLConnections[fMain.FreeConnection].Provider, fMain.SQLConnections[fMain.FreeConnection].ServerName, fMain.SQLConnections[fMain.FreeConnection].UserName);
                 }
                 else
+                {
                     //conection failed  
+                    fMain.SQLConnections[fMain.FreeConnection] = null;
                     fConnection.Invoke(fConnection.d_ConnectionThreadFinished);                                              
+                }
             }
             else
             {                
                 MessageBox.Show("Maximum connections was created, please close some connection !", "Error creating connection", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                fConnection.Invoke(fConnection.d_ConnectionThreadFinished);
             }
         }
         //

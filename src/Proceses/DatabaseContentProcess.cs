@@ -221,8 +221,8 @@ namespace SQLCommander.Proceses
                             }
                             else if (listTableColumns[i].Datatype.ToLower() == "decimal" || listTableColumns[i].Datatype.ToLower() == "numeric")
                             {
-                                tblNode.Text = tblNode.Text + listTableColumns[i].Datatype + "(" + listTableColumns[i].CharMaxLength.ToString() + ", " + 
-                                               listTableColumns[i].NumPrecision.ToString() + "), ";
+                                tblNode.Text = tblNode.Text + listTableColumns[i].Datatype + "(" + listTableColumns[i].NumPrecision.ToString() + ", " + 
+                                               listTableColumns[i].NumScale.ToString() + "), ";
                             }
                             else
                             {

@@ -121,7 +121,7 @@ namespace SQLCommander.Proceses
 					if(pos < tmpChar.Length-1 && tmpChar[pos+1] == '*')
 					{
 						int x = pos;
-						for(; x < tmpChar.Length - 2 && !comment; x++)
+						for(; x < tmpChar.Length - 3 && !comment; x++)
 						{
 							if(tmpChar[x+2] == '*' && tmpChar[x+3] == '/')
 							{
@@ -165,6 +165,7 @@ namespace SQLCommander.Proceses
 							}
 							else if(tmpChar[pos] == '/' && tmpChar[pos+1] == '*')
 							{
+								comment = false;
 								int x = pos;
 								for(; x < tmpChar.Length - 3 && !comment; x++)
 								{
@@ -262,7 +263,7 @@ namespace SQLCommander.Proceses
 				else if(tmpChar[pos] == '/' && pos < tmpChar.Length-1 && tmpChar[pos+1] == '*')
 				{
 					int x = pos;
-					for(; x < tmpChar.Length - 2 && !comment; x++)
+					for(; x < tmpChar.Length - 3 && !comment; x++)
 					{
 						if(tmpChar[x+2] == '*' && tmpChar[x+3] == '/')
 						{
@@ -359,6 +360,7 @@ namespace SQLCommander.Proceses
 										{
 											if(pos < tmpChar.Length-1 && tmpChar[pos+1] == '*')
 											{
+												comment = false;
 												int x = pos;
 												for(; x < tmpChar.Length - 3 && !comment; x++)
 												{

@@ -44,6 +44,10 @@ namespace SQLCommander.Proceses
         {
             tmpNodeText = processingNode.Text;
             processingNode.Text = processingNode.Text + " (Processing...)";
+            if (isUpdate)
+            {
+                tableContentTabPage = tabControl.SelectedTab as SQLTabPageTableEditor;
+            }
             bwGetTable = new BackgroundWorker();
             bwGetTable.WorkerReportsProgress = true;
             bwGetTable.WorkerSupportsCancellation = true;
@@ -102,9 +106,14 @@ namespace SQLCommander.Proceses
         {
             string[] aNodeType = processingNode.Name.Split(';');
 
-            if (isUpdate)
+            if (e.Error != null)
             {
-                SQLTabPageTableEditor tabPage = tabControl.SelectedTab as SQLTabPageTableEditor;
+                processingNode.Text = tmpNodeText;
+                MessageBox.Show(e.Error.Source + " : " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (isUpdate)
+            {
+                SQLTabPageTableEditor tabPage = tableContentTabPage;
                 tabPage.Controls.Clear();
                 tabPage.AddTabPageTableData(dataTable);
                 tsbNavBar = new SQLTableToolStrip(fMain, tabPage.DataGridViewTableData, nodeType);
@@ -113,6 +122,14 @@ namespace SQLCommander.Proceses
             }
             else
             {
+                if (dataTable.Columns.Count > 0)
+                {
+                    tableContentTabPage = new SQLTabPageTableEditor(processingNode, nodeType, tabControl, "TBL - " + nodeType[3]);
+                    tableContentTabPage.editedObjectConn = Convert.ToInt32(nodeType[0]);
+                    tableContentTabPage.EditedObjectDB = nodeType[2];
+                    tableContentTabPage.editedObjectName = nodeType[3];
+                    tableContentTabPage.AddTabPageTableData(dataTable);
+                }
                 if (tableContentTabPage != null)
                 {
                     tabControl.TabPages.Add(tableContentTabPage);
@@ -139,21 +156,9 @@ namespace SQLCommander.Proceses
             }
             else
             {
-                query = new SQLQuery("SELECT * FROM " + nodeType[3], QueryType.Dataset);
+                query = new SQLQuery("SELECT * FROM " + fMain.SQLConnections[Convert.ToInt32(nodeType[0])].QuoteIdentifier(nodeType[3]), QueryType.Dataset);
             }
             dataTable = fMain.SQLConnections[Convert.ToInt32(nodeType[0])].GetDataTableByQuery(query, nodeType[2], nodeType[3]);
-          
-            if (!isUpdate)
-            {
-                if (dataTable.Columns.Count > 0)
-                {
-                    tableContentTabPage = new SQLTabPageTableEditor(processingNode, nodeType, tabControl, "TBL - " + nodeType[3]);
-                    tableContentTabPage.editedObjectConn = Convert.ToInt32(nodeType[0]);
-                    tableContentTabPage.EditedObjectDB = nodeType[2];
-                    tableContentTabPage.editedObjectName = nodeType[3];
-                    tableContentTabPage.AddTabPageTableData(dataTable);
-                }
-            }
 
             numOfRecords = dataTable.Rows.Count;
         }

@@ -54,6 +54,10 @@ namespace SQLCommander.Tests
                 Assert.Contains("127.0.0.1", Ui.Field<ComboBox>(dialog, "comboBoxServerName").Items.Cast<string>());
                 dialog.Close();
             });
+
+            Assert.Equal("", Session.Connect(main, Session.MySQL, Session.Server, Session.User, Session.Password));
+            Assert.Single(Tree(main).Nodes);
+            Assert.Null(main.SQLConnections[1]);
             main.Close();
         }
 
@@ -72,6 +76,7 @@ namespace SQLCommander.Tests
             Assert.Contains("MSSQLConnection error", mssql);
 
             Assert.Empty(Tree(main).Nodes);
+            Assert.All(main.SQLConnections, Assert.Null);
             Assert.Equal(-1, main.SelectedConnection);
             main.Close();
         }
@@ -88,6 +93,10 @@ namespace SQLCommander.Tests
                 Ui.Field<ComboBox>(dialog, "comboBoxServerName").Text = Session.Server;
                 Ui.Field<ComboBox>(dialog, "comboBoxUserName").Text = Session.User;
                 Ui.Field<TextBox>(dialog, "textBoxPassword").Text = Session.Password;
+                System.Drawing.Size logonSize = dialog.Size;
+                dialog.TabControlSelectedIndex = 1;
+                dialog.TabControlSelectedIndex = 0;
+                Assert.Equal(logonSize, dialog.Size);
                 dialog.TabControlSelectedIndex = 1;
                 ComboBox databases = Ui.Field<ComboBox>(dialog, "comboBoxDatabase");
                 databases.SelectedIndex = databases.Items.Count - 1;
@@ -101,6 +110,13 @@ namespace SQLCommander.Tests
                 Ui.Click(dialog, "buttonResetAllConnSpec");
                 Assert.Equal(15, Ui.Field<NumericUpDown>(dialog, "numericUpDownConnectionTimeout").Value);
                 Assert.Contains("connectiontimeout=15", dialog.SQLConnectionString);
+
+                Ui.Field<ComboBox>(dialog, "comboBoxProvider").SelectedIndex = Session.Firebird;
+                Ui.Field<ComboBox>(dialog, "comboBoxDatabase").Text = "/tmp/reset.fdb";
+                dialog.TabControlSelectedIndex = 2;
+                Assert.Contains("/tmp/reset.fdb", dialog.SQLConnectionString);
+                Ui.Click(dialog, "buttonResetAllConnSpec");
+                Assert.DoesNotContain("/tmp/reset.fdb", dialog.SQLConnectionString);
                 dialog.Close();
             });
             Assert.Contains("server=127.0.0.1;user id=sqlcmd;password=sqlcmd", help);
@@ -111,20 +127,24 @@ namespace SQLCommander.Tests
         public void TreeShowsTablesAndColumnsAndRefreshes()
         {
             Session.CreateShop();
+            Session.Sql("DROP DATABASE IF EXISTS shop2; CREATE DATABASE shop2; CREATE TABLE shop2.items (other INT)");
             FrmMain main = Session.StartConnected();
             TreeNode shop = Expand(Child(Tree(main).Nodes[0].Nodes[0], "shop"));
             Assert.Equal("shop (1)", shop.Text);
             TreeNode items = Expand(Child(shop, "items"));
             Assert.Equal("items (3)", items.Text);
+            Assert.Equal(3, items.Nodes.Count);
             Assert.Equal("id [ PK, int, not null ]", items.Nodes[0].Text);
             Assert.Equal("name [ varchar(40), null ]", items.Nodes[1].Text);
-            Assert.StartsWith("price [ decimal(", items.Nodes[2].Text);
+            Assert.Equal("price [ decimal(8, 2), null ]", items.Nodes[2].Text);
 
-            Session.Sql("CREATE TABLE shop.orders (id INT)");
+            Session.Sql("CREATE TABLE shop.orders (note VARCHAR(20), made YEAR, body LONGTEXT); DROP DATABASE shop2");
             Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(shop, MouseButtons.Left, 1, 0, 0));
             Ui.Click(main, "refreshTablesToolStripMenuItem");
             Ui.PumpUntil(() => shop.Text == "shop (2)");
-            Assert.Contains(shop.Nodes.Cast<TreeNode>(), n => n.Text == "orders");
+            TreeNode orders = Expand(Child(shop, "orders"));
+            Assert.Equal("made [ year(-1), null ]", orders.Nodes[1].Text);
+            Assert.Equal("body [ longtext, null ]", orders.Nodes[2].Text);
 
             Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(Tree(main).Nodes[0], MouseButtons.Left, 1, 0, 0));
             Assert.Same(main.SQLConnections[0], Ui.Field<PropertyGrid>(main, "propertyGridLeftPanel").SelectedObject);
@@ -153,6 +173,16 @@ namespace SQLCommander.Tests
             Ui.Click(main, "fileDisconnectFromDBToolStripMenuItem");
             Assert.Single(Tree(main).Nodes);
             Assert.Null(main.SQLConnections[0]);
+            Assert.Equal(1, main.SelectedConnection);
+
+            Session.Connect(main, Session.MySQL, Session.Server, Session.User, Session.Password);
+            TreeNode again = Tree(main).Nodes[1], reader = Tree(main).Nodes[0];
+            Assert.Equal(0, main.SelectedConnection);
+            Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(reader, MouseButtons.Right, 1, 0, 0));
+            Ui.Click(main, "setAsWorkingServerToolStripMenuItem");
+            Assert.Equal(1, main.SelectedConnection);
+            Assert.Equal(1, again.ImageIndex);
+            Assert.Equal(0, reader.ImageIndex);
             main.Close();
         }
 
@@ -191,7 +221,7 @@ namespace SQLCommander.Tests
         }
     
         [Fact]
-        public void FirebirdConnectAddsServerNodeWithVersion()
+        public void FirebirdConnectListsDatabaseTablesAndLogins()
         {
             string database = "/var/lib/firebird/3.0/data/sqlcommander_test.fdb";
             string connection = "data source=localhost;user id=SYSDBA;password=" + Session.FirebirdPassword() + ";initial catalog=" + database;
@@ -199,12 +229,39 @@ namespace SQLCommander.Tests
             {
                 FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase(connection);
             }
+            using (FirebirdSql.Data.FirebirdClient.FbConnection firebird = new FirebirdSql.Data.FirebirdClient.FbConnection(connection))
+            {
+                firebird.Open();
+                new FirebirdSql.Data.FirebirdClient.FbCommand("RECREATE TABLE parts (id INT, name VARCHAR(20))", firebird).ExecuteNonQuery();
+            }
             FrmMain main = Session.Start();
-            string errors = Session.Connect(main, Session.Firebird, "localhost", "SYSDBA", Session.FirebirdPassword(), database);
-            Assert.StartsWith("localhost - SYSDBA (Firebird ver. ", Tree(main).Nodes[0].Text);
-            Assert.Contains("FirebirdConnection error", errors);
+            Assert.Equal("", Session.Connect(main, Session.Firebird, "localhost", "SYSDBA", Session.FirebirdPassword(), database));
+            TreeNode server = Tree(main).Nodes[0];
+            Assert.StartsWith("localhost - SYSDBA (Firebird ver. ", server.Text);
+            Assert.Equal("Databases (1)", server.Nodes[0].Text);
+            TreeNode file = Expand(Child(server.Nodes[0], database));
+            TreeNode parts = Child(file, "PARTS");
+            Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(parts, MouseButtons.Right, 1, 0, 0));
+            Ui.Click(main, "openTableToolStripMenuItem");
+            EditorControls.SQLTabControl tabs = Ui.Field<EditorControls.SQLTabControl>(main, "sqlTabControl");
+            Ui.PumpUntil(() => !parts.Text.Contains("Processing"));
+            Assert.Equal("TBL - PARTS", tabs.SelectedTab.Text);
+            Assert.Contains(server.Nodes[1].Nodes.Cast<TreeNode>(), n => n.Text == "SYSDBA");
             Assert.Equal(0, main.SelectedConnection);
             main.Close();
+        }
+
+        [Fact]
+        public void FirebirdBuilderKeepsWholeValuesWhenParsingAndAdding()
+        {
+            Type builder = typeof(FrmMain).Assembly.GetType("SQLCommander.Firebird.FirebirdConnectionStringBuilder");
+            object parsed = Activator.CreateInstance(builder, "User=SYSDBA;Password=a=b;Database=/tmp/x.fdb");
+            Assert.Equal("a=b", builder.GetProperty("Password").GetValue(parsed));
+
+            object added = Activator.CreateInstance(builder);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => Ui.Call(added, "Add", "Database", "/tmp/x.fdb")));
+            Assert.Equal("/tmp/x.fdb", builder.GetProperty("Database").GetValue(added));
+            Assert.Equal((byte)3, builder.GetProperty("Dialect").GetValue(added));
         }
     }
 }

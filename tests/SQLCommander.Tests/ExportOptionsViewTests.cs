@@ -70,6 +70,10 @@ namespace SQLCommander.Tests
             {
                 Ui.Field<CheckBox>(options, "chbShowNumOfDBs").Checked = false;
                 Ui.Field<Label>(options, "lblKeywordColor").ForeColor = Color.FromArgb(128, 0, 128);
+                typeof(FrmOptions).GetField("colorDiag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(options, new ColorDialog { Color = Color.FromArgb(0, 128, 128) });
+                Ui.OnDialog<Form>(() => Ui.Click(options, "btnEditedCellColor"),
+                    colors => Ui.Descendants(colors).OfType<Button>().First(b => b.Text == "OK").PerformClick(), "DialogForm");
                 Ui.Click(options, "buttonOK");
             });
             box.Select(0, 6);
@@ -83,6 +87,7 @@ namespace SQLCommander.Tests
             Assert.Equal("Databases", databases.Text);
 
             Assert.Contains("<KeywordsColor value=\"128, 0, 128\" />", File.ReadAllText(main.XMLFilename));
+            Assert.Contains("<EditedCellColor value=\"0, 128, 128\" />", File.ReadAllText(main.XMLFilename));
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
             FrmMain next = new FrmMain();
             Assert.False(next.ShowDatabases);

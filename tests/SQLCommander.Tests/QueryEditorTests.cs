@@ -106,15 +106,20 @@ namespace SQLCommander.Tests
             box.Redo();
             Assert.Equal("SELECT 1", box.Text);
             Assert.False(box.CanRedo);
+            box.Text = "SELECT 12";
+            box.Undo();
+            Assert.Equal("SELECT 1", box.Text);
             box.Undo();
             box.Text = "SELECT 2";
             Assert.False(box.CanRedo);
 
             box.Text = "SELECT * FRO";
             box.Select(box.Text.Length, 0);
+            main.Top += Screen.FromControl(box).Bounds.Bottom - 40 - box.PointToScreen(System.Drawing.Point.Empty).Y;
             box.ShowAutoComplete();
             AutoCompleteForm list = Ui.Field<AutoCompleteForm>(box, "mAutoCompleteForm");
             Assert.True(list.Visible);
+            Assert.Equal(box.PointToScreen(box.GetPositionFromCharIndex(box.SelectionStart)).Y - 2, list.Bottom);
             Assert.Equal(new[] { "from" }, list.Items.Cast<string>());
             Message enter = Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
             Ui.Call(box, "WndProc", enter);
@@ -182,9 +187,14 @@ namespace SQLCommander.Tests
             Assert.Same(opened, tabs.SelectedTab);
 
             NewQuery(main);
+            tabs.SelectedTab = opened;
+            opened.syntaxRichTextBox.Text = "SELECT 111";
+            Ui.Call(opened.syntaxRichTextBox, "OnKeyUp", new KeyEventArgs(Keys.D1));
             tabs.SelectedTab = fresh;
-            Ui.Click(main, "closeAllButThisToolStripMenuItem");
+            Ui.AnswerMessageBoxes(() => Ui.Click(main, "closeAllButThisToolStripMenuItem"), DialogResult.Yes);
             Assert.Equal(new TabPage[] { fresh }, tabs.TabPages.Cast<TabPage>());
+            Assert.Equal("SELECT 111", File.ReadAllText(first));
+            Assert.Equal("SELECT 2", File.ReadAllText(second));
             NewQuery(main);
             NewQuery(main);
             Ui.Click(main, "closeAllToolStripMenuItem");
@@ -216,6 +226,7 @@ namespace SQLCommander.Tests
         [InlineData("USE shop; SELECT * FROM items; UPDATE items SET price = 1", "Use:use  shop|Dataset:select  * FROM items|Affect:update  items SET price = 1")]
         [InlineData("SELECT 1\nGO\nSELECT 2", "Dataset:select  1 |Dataset:select  2")]
         [InlineData("-- note\nSELECT 1; # other\nSELECT a -- end\nFROM t", "Dataset:select  1|Dataset:select  a FROM t")]
+        [InlineData("SELECT /* a */ 1 /* b; c */ FROM t", "Dataset:select   1  FROM t")]
         [InlineData("/* block */ SELECT 'go' ;\nINSERT INTO t VALUES (1);\nDELETE FROM t", "Dataset:select  'go' |Affect:insert  INTO t VALUES (1)|Affect:delete  FROM t")]
         public void RunSplitsTextIntoStatements(string text, string expected)
         {

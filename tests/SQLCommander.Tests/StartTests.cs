@@ -34,5 +34,14 @@ namespace SQLCommander.Tests
             Assert.Equal("SQLCommander", main.Text);
             main.Close();
         }
+
+        [Fact]
+        public void ABrokenSettingsFileIsReportedAtStart()
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "SQLCommander.xml"), "<sqlcommander><settings>");
+            FrmMain main = null;
+            Assert.Contains("System.Xml", Ui.AnswerMessageBoxes(() => main = new FrmMain()));
+            main.Dispose();
+        }
     }
 }

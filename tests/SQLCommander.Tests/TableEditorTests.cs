@@ -47,6 +47,7 @@ namespace SQLCommander.Tests
         public void OpenTableShowsRowsWithReadOnlyKeyAndOpensOnce()
         {
             Session.CreateShop();
+            Session.Sql("CREATE TABLE shop.`order` (n INT); INSERT INTO shop.`order` VALUES (7)");
             FrmMain main = Session.StartConnected();
             Ui.Click(main, "tsbNewQuery");
             SQLTabPageTableEditor page = OpenItems(main);
@@ -65,6 +66,13 @@ namespace SQLCommander.Tests
             OpenItems(main);
             Assert.Equal(2, tabs.TabCount);
             Assert.Same(page, tabs.SelectedTab);
+
+            TreeNode order = page.ProcessingNode.Parent.Nodes.Cast<TreeNode>().First(n => n.Text == "order");
+            Ui.Call(main, "treeViewLeft_NodeMouseClick", Ui.Field<TreeView>(main, "treeViewLeft"), new TreeNodeMouseClickEventArgs(order, MouseButtons.Right, 1, 0, 0));
+            Ui.Click(main, "openTableToolStripMenuItem");
+            Ui.PumpUntil(() => !order.Text.Contains("Processing"));
+            Assert.Equal("TBL - order", tabs.SelectedTab.Text);
+            Assert.Equal(7, ((SQLTabPageTableEditor)tabs.SelectedTab).DataGridViewTableData.Rows[0].Cells[0].Value);
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
         }
 
@@ -91,17 +99,17 @@ namespace SQLCommander.Tests
 
             grid.ClearSelection();
             grid.Rows[1].Selected = true;
+            grid.Rows[0].Selected = true;
             Ui.Click(NavigationBar(page), "tsbDelRec");
-            Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE id = 2")));
-            Assert.Equal(3, grid.RowCount);
-            Assert.Equal(3, grid.Rows[1].Cells[0].Value);
+            Assert.Equal("3", Convert.ToString(Session.Scalar("SELECT GROUP_CONCAT(id) FROM shop.items")));
+            Assert.Equal(2, grid.RowCount);
+            Assert.Equal(3, grid.Rows[0].Cells[0].Value);
 
             grid.ClearSelection();
             grid.Rows[0].Selected = true;
             Ui.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
-            Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items WHERE id = 1")));
-            Assert.Equal(2, grid.RowCount);
-            Assert.Equal(3, grid.Rows[0].Cells[0].Value);
+            Assert.Equal(0L, Convert.ToInt64(Session.Scalar("SELECT COUNT(*) FROM shop.items")));
+            Assert.Equal(1, grid.RowCount);
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
         }
 
@@ -129,6 +137,37 @@ namespace SQLCommander.Tests
             Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
         }
     
+        [Fact]
+        public void RefreshReloadsItsOwnTabAndAFailedLoadIsReported()
+        {
+            Session.CreateShop();
+            FrmMain main = Session.StartConnected();
+            SQLTabPageTableEditor page = OpenItems(main);
+            SQLTabControl tabs = Ui.Field<SQLTabControl>(main, "sqlTabControl");
+            Ui.Click(main, "tsbNewQuery");
+            TabPage query = tabs.SelectedTab;
+            Session.Sql("INSERT INTO shop.items (name, price) VALUES ('fig', 4)");
+            tabs.SelectedTab = page;
+            Ui.Click(main, "refreshToolStripMenuItemRefresh");
+            tabs.SelectedTab = query;
+            Ui.PumpUntil(() => !page.ProcessingNode.Text.Contains("Processing"));
+            Assert.Equal(5, page.DataGridViewTableData.RowCount);
+            Assert.Same(query, tabs.SelectedTab);
+
+            TreeView tree = Ui.Field<TreeView>(main, "treeViewLeft");
+            Ui.Call(main, "treeViewLeft_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes[0], MouseButtons.Left, 1, 0, 0));
+            Ui.Click(main, "fileDisconnectFromDBToolStripMenuItem");
+            tabs.SelectedTab = page;
+            string error = Ui.AnswerMessageBoxes(() =>
+            {
+                Ui.Click(main, "refreshToolStripMenuItemRefresh");
+                Ui.PumpUntil(() => !page.ProcessingNode.Text.Contains("Processing"));
+            });
+            Assert.StartsWith("Error: ", error);
+            Assert.Equal("items", page.ProcessingNode.Text);
+            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+        }
+
         [Fact]
         public void EscapeCancelsAStartedRecordAndTheNextEditUpdatesItsRow()
         {

@@ -130,7 +130,7 @@ namespace SQLCommander.Tests
             }, "DialogForm");
         }
 
-        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        public static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
             {
