@@ -50,6 +50,9 @@ namespace SQLCommander.Tests
             Session.Sql("CREATE TABLE shop.`order` (n INT); INSERT INTO shop.`order` VALUES (7)");
             FrmMain main = Session.StartConnected();
             Ui.Click(main, "tsbNewQuery");
+            SQLTabPageQueryEditor query = (SQLTabPageQueryEditor)Ui.Field<SQLTabControl>(main, "sqlTabControl").SelectedTab;
+            query.syntaxRichTextBox.Text = "SELECT 1";
+            Ui.Call(query.syntaxRichTextBox, "OnKeyUp", new KeyEventArgs(Keys.D1));
             SQLTabPageTableEditor page = OpenItems(main);
             Assert.Equal("TBL - items", page.Text);
             Assert.Equal("of 3", Ui.Field<ToolStripLabel>(NavigationBar(page), "lblTotalRecs").Text);
@@ -73,7 +76,7 @@ namespace SQLCommander.Tests
             Ui.PumpUntil(() => !order.Text.Contains("Processing"));
             Assert.Equal("TBL - order", tabs.SelectedTab.Text);
             Assert.Equal(7, ((SQLTabPageTableEditor)tabs.SelectedTab).DataGridViewTableData.Rows[0].Cells[0].Value);
-            Ui.AnswerMessageBoxes(main.Close, DialogResult.No);
+            Assert.Contains("Do you want save query : " + query.Text.TrimEnd('*') + " ?", Ui.AnswerMessageBoxes(main.Close, DialogResult.No));
         }
 
         [Fact]
