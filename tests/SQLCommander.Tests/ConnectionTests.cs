@@ -239,7 +239,8 @@ namespace SQLCommander.Tests
             TreeNode server = Tree(main).Nodes[0];
             Assert.StartsWith("localhost - SYSDBA (Firebird ver. ", server.Text);
             Assert.Equal("Databases (1)", server.Nodes[0].Text);
-            TreeNode file = Expand(Child(server.Nodes[0], database));
+            Assert.Equal(database, server.Nodes[0].Nodes[0].Text);
+            TreeNode file = Expand(server.Nodes[0].Nodes[0]);
             TreeNode parts = Child(file, "PARTS");
             Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(parts, MouseButtons.Right, 1, 0, 0));
             Ui.Click(main, "openTableToolStripMenuItem");
