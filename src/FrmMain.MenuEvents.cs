@@ -511,8 +511,8 @@ namespace SQLCommander
                     {
                         this.selectedConnection = Convert.ToInt32(this.treeViewLeft.Nodes[0].Name);
                         this.treeViewLeft.SelectedNode = this.treeViewLeft.Nodes[0];
-                        this.treeViewLeft.Nodes[0].ImageIndex = 0;
-                        this.treeViewLeft.Nodes[0].SelectedImageIndex = 0;
+                        this.treeViewLeft.Nodes[0].ImageIndex = (int)Classes.Enums.TreeViewImage.SQLServerActive;
+                        this.treeViewLeft.Nodes[0].SelectedImageIndex = (int)Classes.Enums.TreeViewImage.SQLServerActive;
                     }
                     else
                     {
@@ -539,10 +539,10 @@ namespace SQLCommander
                 this.tscbSelectDB.Items.Add(l_DatabaseName);
             }
             this.tscbSelectDB.SelectedItem = this.sqlConnections[this.selectedConnection].SelectedDBName;
-            l_TreeNode.ImageIndex = 1;
-            l_TreeNode.SelectedImageIndex = 1;
-            this.selectedNode.ImageIndex = 0;
-            this.selectedNode.SelectedImageIndex = 0;
+            l_TreeNode.ImageIndex = (int)Classes.Enums.TreeViewImage.SQLServerNotActive;
+            l_TreeNode.SelectedImageIndex = (int)Classes.Enums.TreeViewImage.SQLServerNotActive;
+            this.selectedNode.ImageIndex = (int)Classes.Enums.TreeViewImage.SQLServerActive;
+            this.selectedNode.SelectedImageIndex = (int)Classes.Enums.TreeViewImage.SQLServerActive;
             this.treeViewLeft.SelectedNode = this.selectedNode;
         }
 

@@ -77,12 +77,12 @@ namespace SQLCommander.Proceses
                         //treenode for server
                         TreeNode fTreeNode = new TreeNode { Name = fMain.FreeConnection.ToString(), Text = fMain.SQLConnections[fMain.FreeConnection].ServerName + " - " + fMain.SQLConnections[fMain.FreeConnection].UserName + " (" + fMain.SQLConnections[fMain.FreeConnection].ServerProvider + " " + c_SQLSERVER_VERSION + fMain.SQLConnections[fMain.FreeConnection].ServerVersion + ")" };
                         fTreeNode.ForeColor = System.Drawing.Color.DarkRed;
-                        fTreeNode.ImageIndex = 0;
-                        fTreeNode.SelectedImageIndex = 0;
+                        fTreeNode.ImageIndex = (int)TreeViewImage.SQLServerActive;
+                        fTreeNode.SelectedImageIndex = (int)TreeViewImage.SQLServerActive;
                         fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Connection, fTreeNode);
                         fMain.Invoke(fMain.d_AddTreeViewNode, fTreeNode);
                         //subnode for databases
-                        SQLTreeNode fTreeNodeDB = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";databases", ImageIndex = 2, SelectedImageIndex = 2, IsRendered = true };
+                        SQLTreeNode fTreeNodeDB = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";databases", ImageIndex = (int)TreeViewImage.Databases, SelectedImageIndex = (int)TreeViewImage.Databases, IsRendered = true };
                         fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Databases, fTreeNodeDB);
                         List<string> DataBases = fMain.SQLConnections[fMain.FreeConnection].GetDatabases();
                         if (fMain.ShowDatabases)
@@ -92,14 +92,14 @@ namespace SQLCommander.Proceses
                         fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNode, fTreeNodeDB);
                         foreach (String DB in DataBases)
                         {
-                            SQLTreeNode fTreeNodeDB_2 = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";databases;" + DB, Text = DB, ImageIndex = 3, SelectedImageIndex = 3, ToolTipText = fMain.FreeConnection + ";databases;" + DB };
+                            SQLTreeNode fTreeNodeDB_2 = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";databases;" + DB, Text = DB, ImageIndex = (int)TreeViewImage.Database, SelectedImageIndex = (int)TreeViewImage.Database, ToolTipText = fMain.FreeConnection + ";databases;" + DB };
                             fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Database, fTreeNodeDB_2);
                             fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeDB, fTreeNodeDB_2);
                             TreeNode fTreeNodeDB_3 = new TreeNode { Name = "" };
                             fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeDB_2, fTreeNodeDB_3);
                         }
                         //subnode for logins
-                        SQLTreeNode fTreeNodeLogin = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";logins", ImageIndex = 4, SelectedImageIndex = 4 };
+                        SQLTreeNode fTreeNodeLogin = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";logins", ImageIndex = (int)TreeViewImage.Logins, SelectedImageIndex = (int)TreeViewImage.Logins };
                         fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Logins, fTreeNodeLogin);
                         List<String> Logins = fMain.SQLConnections[fMain.FreeConnection].GetLogins();
                         if (fMain.ShowLogins)
@@ -109,7 +109,7 @@ namespace SQLCommander.Proceses
                         fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNode, fTreeNodeLogin);
                         foreach (String Login in Logins)
                         {
-                            TreeNode fTreeNodeLogin2 = new TreeNode { Name = fMain.FreeConnection.ToString() + ";logins;" + Login, Text = Login, ImageIndex = 5, SelectedImageIndex = 5, ToolTipText = fMain.FreeConnection + ";logins;" + Login };
+                            TreeNode fTreeNodeLogin2 = new TreeNode { Name = fMain.FreeConnection.ToString() + ";logins;" + Login, Text = Login, ImageIndex = (int)TreeViewImage.Login, SelectedImageIndex = (int)TreeViewImage.Login, ToolTipText = fMain.FreeConnection + ";logins;" + Login };
                             fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Login, fTreeNodeLogin2);
                             fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeLogin, fTreeNodeLogin2);
                         }

@@ -133,8 +133,8 @@ namespace SQLCommander.Proceses
                             tNode = new SQLTreeNode();
                             tNode.Name = processingNode.Name + ";" + listData[i];
                             tNode.Text = listData[i];
-                            tNode.ImageIndex = 3;
-                            tNode.SelectedImageIndex = 3;
+                            tNode.ImageIndex = (int)Enums.TreeViewImage.Database;
+                            tNode.SelectedImageIndex = (int)Enums.TreeViewImage.Database;
                             tNode.ContextMenuStrip = cms;
                             numOfElements++;
                             fMain.Invoke(fMain.d_AddTreeViewChildNode, new object[] { processingNode, tNode });
@@ -154,8 +154,8 @@ namespace SQLCommander.Proceses
                             tNode = new SQLTreeNode();
                             tNode.Name = processingNode.Name + ";" + listLogins[i];
                             tNode.Text = listLogins[i];
-                            tNode.ImageIndex = 5;
-                            tNode.SelectedImageIndex = 5;
+                            tNode.ImageIndex = (int)Enums.TreeViewImage.Login;
+                            tNode.SelectedImageIndex = (int)Enums.TreeViewImage.Login;
                             tNode.ContextMenuStrip = cms;
                             numOfElements++;
                             fMain.Invoke(fMain.d_AddTreeViewChildNode, new object[] { processingNode, tNode });
@@ -175,8 +175,8 @@ namespace SQLCommander.Proceses
                             tNode = new SQLTreeNode();
                             tNode.Name = processingNode.Name + ";" + sqlTable.data[i].TableName;
                             tNode.Text = sqlTable.data[i].TableName;
-                            tNode.ImageIndex = 6;
-                            tNode.SelectedImageIndex = 6;
+                            tNode.ImageIndex = (int)Enums.TreeViewImage.Table;
+                            tNode.SelectedImageIndex = (int)Enums.TreeViewImage.Table;
                             tNode.ContextMenuStrip = cms;
                             numOfElements++;
                             fMain.Invoke(fMain.d_AddTreeViewChildNode, new object[] { processingNode, tNode });
@@ -242,16 +242,16 @@ namespace SQLCommander.Proceses
                             switch (listTableColumns[i].ColumnKeyType)
                             {
                                 case Enums.SQLColumnKeyType.Primary:
-                                    tblNode.ImageIndex = 8;
-                                    tblNode.SelectedImageIndex = 8;
+                                    tblNode.ImageIndex = (int)Enums.TreeViewImage.PrimaryKey;
+                                    tblNode.SelectedImageIndex = (int)Enums.TreeViewImage.PrimaryKey;
                                     break;
                                 case Enums.SQLColumnKeyType.Foreign:
-                                    tblNode.ImageIndex = 9;
-                                    tblNode.SelectedImageIndex = 9;
+                                    tblNode.ImageIndex = (int)Enums.TreeViewImage.ForeignKey;
+                                    tblNode.SelectedImageIndex = (int)Enums.TreeViewImage.ForeignKey;
                                     break;
                                 default:
-                                    tblNode.ImageIndex = 10;
-                                    tblNode.SelectedImageIndex = 10;
+                                    tblNode.ImageIndex = (int)Enums.TreeViewImage.Column;
+                                    tblNode.SelectedImageIndex = (int)Enums.TreeViewImage.Column;
                                     break;
                             }
 
