@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SQLCommander.Proceses;
 using SQLCommander.Classes;
+using static SQLCommander.Classes.Enums;
 using SQLCommander.Firebird;
 
 namespace SQLCommander
@@ -46,7 +47,7 @@ namespace SQLCommander
             {
                 switch (value)
                 {
-                    case 0:
+                    case (int)TabPageConnection.tabLogin:
                         //TabPage login
                         if (this.isFormExpanded)
                         {
@@ -87,13 +88,13 @@ namespace SQLCommander
                 String ConnStr = "";
                 switch (this.SelectedProvider)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         ConnStr = this.MSSQLConnStrBuilder.ConnectionString;
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         ConnStr = this.MySQLConnStrBuilder.ConnectionString;
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         ConnStr = this.FBConnStringBuilder.ConnectionString;
                         break;
                 }
@@ -110,13 +111,13 @@ namespace SQLCommander
                 String Server = "";
                 switch (this.SelectedProvider)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         Server = this.MSSQLConnStrBuilder.DataSource;
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         Server = this.MySQLConnStrBuilder.Server;
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         Server = this.FBConnStringBuilder.DataSource;
                         break;
                 }
@@ -187,7 +188,7 @@ namespace SQLCommander
                 this.buttonConnect.Enabled = true;
             }
             //setting up authentication
-            if (comboBoxAuthentication.SelectedIndex == 0)
+            if (comboBoxAuthentication.SelectedIndex == (int)SQLAuthentication.Windows)
             {
                 this.MSSQLConnStrBuilder.IntegratedSecurity = true;
             }
@@ -272,7 +273,7 @@ namespace SQLCommander
         }
         private void comboBoxAuthentication_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.comboBoxAuthentication.SelectedIndex == 1)
+            if (this.comboBoxAuthentication.SelectedIndex == (int)SQLAuthentication.SQL)
             {
                 this.labelUserName.Enabled =
                 this.labelPassword.Enabled =
@@ -298,7 +299,7 @@ namespace SQLCommander
         private void tabControlMainForm_SelectedIndexChanged(object sender, EventArgs e)
         {
             //Firt page is logon panel
-            if (this.tabControlMainForm.SelectedIndex == 0)
+            if (this.tabControlMainForm.SelectedIndex == (int)TabPageConnection.tabLogin)
             {
                 if (this.isFormExpanded)
                 {
@@ -311,25 +312,25 @@ namespace SQLCommander
                 }
                 switch (this.comboBoxProvider.SelectedIndex)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         this.comboBoxServerName.Text = this.MSSQLConnStrBuilder.DataSource;
                         if (this.MSSQLConnStrBuilder.IntegratedSecurity)
                         {
-                            this.comboBoxAuthentication.SelectedIndex = 0;
+                            this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.Windows;
                         }
                         else
                         {
-                            this.comboBoxAuthentication.SelectedIndex = 1;
+                            this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.SQL;
                         }
                         this.comboBoxUserName.Text = this.MSSQLConnStrBuilder.UserID;
                         this.textBoxPassword.Text = this.MSSQLConnStrBuilder.Password;
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         this.comboBoxServerName.Text = this.MySQLConnStrBuilder.Server;
                         this.comboBoxUserName.Text = this.MySQLConnStrBuilder.UserID;
                         this.textBoxPassword.Text = this.MySQLConnStrBuilder.Password;
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         this.comboBoxServerName.Text = this.FBConnStringBuilder.DataSource;
                         this.comboBoxUserName.Text = this.FBConnStringBuilder.UserID;
                         this.textBoxPassword.Text = this.FBConnStringBuilder.Password;
@@ -349,11 +350,11 @@ namespace SQLCommander
                     this.Size = new Size(this.Size.Width, this.Size.Height + c_MAIN_FORM_SIZE_DIFFERENCE);
                     this.isFormExpanded = true;
                 }
-                if (this.tabControlMainForm.SelectedIndex == 1)
+                if (this.tabControlMainForm.SelectedIndex == (int)TabPageConnection.tabConnSpec)
                 {
                     switch (this.comboBoxProvider.SelectedIndex)
                     {
-                        case 0:
+                        case (int)SQLProvider.MSSQL:
                             #region TabPage connection specs by MSSQL provider
                             //Set the combobox
                             if (this.MSSQLConnStrBuilder.InitialCatalog != "")
@@ -369,7 +370,7 @@ namespace SQLCommander
                             this.checkBoxEncriptConn.Checked = this.MSSQLConnStrBuilder.Encrypt;
                             #endregion 
                             break;
-                        case 1:
+                        case (int)SQLProvider.MySQL:
                             #region TabPage connection specs by MYSQL provider
                             //Set the combobox
                             if (this.MySQLConnStrBuilder.Database != "")
@@ -382,7 +383,7 @@ namespace SQLCommander
                             this.checkBoxPooling.Checked = this.MySQLConnStrBuilder.Pooling;
                             #endregion
                             break;
-                        case 2:
+                        case (int)SQLProvider.Firebird:
                             #region TabPage connection specs by FIREBIRD provider
                             //Set the combobox
                             if (this.FBConnStringBuilder.Database != "")
@@ -413,7 +414,7 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     #region Leave connection specs by MSSQL provider
                     //Datbase
                     if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
@@ -431,7 +432,7 @@ namespace SQLCommander
                     this.MSSQLConnStrBuilder.Encrypt = this.checkBoxEncriptConn.Checked;
                     #endregion
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     #region Leave connection specs by MYSQL provider
                     //Datbase
                     if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
@@ -445,7 +446,7 @@ namespace SQLCommander
                     this.MySQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
                     #endregion
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     #region Leave connection specs by FIREBIRD provider
                     //Datbase
                     if (this.comboBoxDatabase.Text != c_COMBOBOX_DB_NONE_TEXT && this.comboBoxDatabase.Text != c_COMBOBOX_DB_BOWSE_TEXT)
@@ -472,10 +473,10 @@ namespace SQLCommander
             this.FBConnStringBuilder.Clear();
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     //If MSSQL is selected
                     this.comboBoxAuthentication.Enabled = true;
-                    this.comboBoxAuthentication.SelectedIndex = 0;
+                    this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.Windows;
                     this.labelUserName.Enabled =
                     this.labelPassword.Enabled =
                     this.comboBoxUserName.Enabled =
@@ -489,11 +490,11 @@ namespace SQLCommander
                     this.checkBoxReplication.Checked = this.MSSQLConnStrBuilder.Replication;
                     this.checkBoxEncriptConn.Checked = this.MSSQLConnStrBuilder.Encrypt;
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     //If MySQL is selected
                     //Because of "User ID", "Password" must be always typed in the ConnStr
                     this.comboBoxAuthentication.Enabled = false;
-                    this.comboBoxAuthentication.SelectedIndex = 1;
+                    this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.SQL;
                     this.labelUserName.Enabled =
                     this.labelPassword.Enabled =
                     this.comboBoxUserName.Enabled =
@@ -504,10 +505,10 @@ namespace SQLCommander
                     this.numericUpDownMaxPoolSize.Value = this.MySQLConnStrBuilder.MaximumPoolSize;
                     this.checkBoxPooling.Checked = this.MySQLConnStrBuilder.Pooling;
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     //If Firebird is selected
                     this.comboBoxAuthentication.Enabled = false;
-                    this.comboBoxAuthentication.SelectedIndex = 1;
+                    this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.SQL;
                     this.labelUserName.Enabled =
                     this.labelPassword.Enabled =
                     this.comboBoxUserName.Enabled =
@@ -531,9 +532,9 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 1:
+                case (int)SQLProvider.MySQL:
                     //MySQL was selected
-                    this.comboBoxAuthentication.SelectedIndex = 1;
+                    this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.SQL;
                     this.labelAuthentication.Enabled =
                     this.comboBoxAuthentication.Enabled = false;
                     this.labelUserName.Enabled =
@@ -545,10 +546,10 @@ namespace SQLCommander
                     this.numericUpDownNetworkPacketSize.Enabled = false;
                     this.checkBoxReplication.Enabled =
                     this.checkBoxEncriptConn.Enabled = false;
-                    this.selectedProvider = 1;
+                    this.selectedProvider = (int)SQLProvider.MySQL;
                     this.propertyGridExpSet.SelectedObject = this.MySQLConnStrBuilder;
                     break;
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     //MSSQL was selected
                     this.labelAuthentication.Enabled =
                     this.comboBoxAuthentication.Enabled =
@@ -556,12 +557,12 @@ namespace SQLCommander
                     this.numericUpDownNetworkPacketSize.Enabled =
                     this.checkBoxReplication.Enabled =
                     this.checkBoxEncriptConn.Enabled = true;
-                    this.selectedProvider = 0;
+                    this.selectedProvider = (int)SQLProvider.MSSQL;
                     this.propertyGridExpSet.SelectedObject = this.MSSQLConnStrBuilder; 
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     //Firebird was selected
-                    this.comboBoxAuthentication.SelectedIndex = 1;
+                    this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.SQL;
                     this.comboBoxAuthentication.Enabled = false;
                     this.labelUserName.Enabled =
                     this.labelPassword.Enabled =
@@ -572,7 +573,7 @@ namespace SQLCommander
                     this.numericUpDownNetworkPacketSize.Enabled = true;
                     this.checkBoxReplication.Enabled =
                     this.checkBoxEncriptConn.Enabled = false;
-                    this.selectedProvider = 2;
+                    this.selectedProvider = (int)SQLProvider.Firebird;
                     this.propertyGridExpSet.SelectedObject = this.FBConnStringBuilder;
                     break;
             }
@@ -583,13 +584,13 @@ namespace SQLCommander
             {
                 switch (this.comboBoxProvider.SelectedIndex)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         this.MSSQLConnStrBuilder.DataSource = this.comboBoxServerName.Text;
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         this.MySQLConnStrBuilder.Server = this.comboBoxServerName.Text;
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         this.FBConnStringBuilder.DataSource = this.comboBoxServerName.Text;
                         break;
                 }
@@ -598,20 +599,20 @@ namespace SQLCommander
             {
                 switch (this.comboBoxProvider.SelectedIndex)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         this.MSSQLConnStrBuilder.Remove("Data Source");
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         this.MySQLConnStrBuilder.Remove("Server");
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         this.FBConnStringBuilder.Remove("Data Source");
                         break;
                 }
             }
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     if (this.comboBoxUserName.Text != "")
                     {
                         this.MSSQLConnStrBuilder.UserID = this.comboBoxUserName.Text;
@@ -629,7 +630,7 @@ namespace SQLCommander
                         this.MSSQLConnStrBuilder.Remove("Password");
                     }
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     if (this.comboBoxUserName.Text != "")
                     {
                         this.MySQLConnStrBuilder.UserID = this.comboBoxUserName.Text;
@@ -647,7 +648,7 @@ namespace SQLCommander
                         this.MySQLConnStrBuilder.Remove("Password");
                     }
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     if (this.comboBoxUserName.Text != "")
                     {
                         this.FBConnStringBuilder.UserID = this.comboBoxUserName.Text;
@@ -675,13 +676,13 @@ namespace SQLCommander
             {
                 switch (this.comboBoxProvider.SelectedIndex)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         this.MSSQLConnStrBuilder.DataSource = this.comboBoxServerName.Text;
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         this.MySQLConnStrBuilder.Server = this.comboBoxServerName.Text;
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         this.FBConnStringBuilder.DataSource = this.comboBoxServerName.Text;
                         break;
                 }
@@ -691,13 +692,13 @@ namespace SQLCommander
             {
                 switch (this.comboBoxProvider.SelectedIndex)
                 {
-                    case 0:
+                    case (int)SQLProvider.MSSQL:
                         this.MSSQLConnStrBuilder.Remove("Data Source");
                         break;
-                    case 1:
+                    case (int)SQLProvider.MySQL:
                         this.MySQLConnStrBuilder.Remove("Server");
                         break;
-                    case 2:
+                    case (int)SQLProvider.Firebird:
                         this.FBConnStringBuilder.Remove("Data Source");
                         break;
                 }
@@ -713,7 +714,7 @@ namespace SQLCommander
             //Write username into db conn string if box not empty
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     if (this.comboBoxUserName.Text != "")
                     {
                         this.MSSQLConnStrBuilder.UserID = this.comboBoxUserName.Text;
@@ -723,7 +724,7 @@ namespace SQLCommander
                         this.MSSQLConnStrBuilder.Remove("User ID");
                     }
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     if (this.comboBoxUserName.Text != "")
                     {
                         this.MySQLConnStrBuilder.UserID = this.comboBoxUserName.Text;
@@ -733,7 +734,7 @@ namespace SQLCommander
                         this.MySQLConnStrBuilder.Remove("User ID");
                     }
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     if (this.comboBoxUserName.Text != "")
                     {
                         this.FBConnStringBuilder.UserID = this.comboBoxUserName.Text;
@@ -750,7 +751,7 @@ namespace SQLCommander
             //Write passw into db conn string if box not empty
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     if (this.textBoxPassword.Text != "")
                     {
                         this.MSSQLConnStrBuilder.Password = this.textBoxPassword.Text;
@@ -760,7 +761,7 @@ namespace SQLCommander
                         this.MSSQLConnStrBuilder.Remove("Password");
                     }
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     if (this.textBoxPassword.Text != "")
                     {
                         this.MySQLConnStrBuilder.Password = this.textBoxPassword.Text;
@@ -770,7 +771,7 @@ namespace SQLCommander
                         this.MySQLConnStrBuilder.Remove("Password");
                     }
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     if (this.textBoxPassword.Text != "")
                     {
                         this.FBConnStringBuilder.Password = this.textBoxPassword.Text;
@@ -786,10 +787,10 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     this.MSSQLConnStrBuilder.PacketSize = (int)this.numericUpDownNetworkPacketSize.Value;
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     this.FBConnStringBuilder.PacketSize = (Int16)this.numericUpDownNetworkPacketSize.Value;
                     break;
             }
@@ -798,13 +799,13 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     this.MSSQLConnStrBuilder.ConnectTimeout = (int)this.numericUpDownConnectionTimeout.Value;
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     this.MySQLConnStrBuilder.ConnectionTimeout = (UInt32)this.numericUpDownConnectionTimeout.Value;
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     this.FBConnStringBuilder.ConnectionTimeout = (Int32)this.numericUpDownConnectionTimeout.Value;
                     break;
             }
@@ -813,13 +814,13 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     this.MSSQLConnStrBuilder.MinPoolSize = (int)this.numericUpDownMinPoolSize.Value;
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     this.MySQLConnStrBuilder.MinimumPoolSize = (UInt32)this.numericUpDownMinPoolSize.Value;
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     this.FBConnStringBuilder.MinPoolSize = (Int32)this.numericUpDownMinPoolSize.Value;
                     break;
             }
@@ -828,13 +829,13 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     this.MSSQLConnStrBuilder.MaxPoolSize = (int)this.numericUpDownMaxPoolSize.Value;
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     this.MySQLConnStrBuilder.MaximumPoolSize = (UInt32)this.numericUpDownMaxPoolSize.Value;
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     this.FBConnStringBuilder.MaxPoolSize = (Int32)this.numericUpDownMaxPoolSize.Value;
                     break;
             }
@@ -843,20 +844,20 @@ namespace SQLCommander
         {
             switch (this.comboBoxProvider.SelectedIndex)
             {
-                case 0:
+                case (int)SQLProvider.MSSQL:
                     this.MSSQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
                     break;
-                case 1:
+                case (int)SQLProvider.MySQL:
                     this.MySQLConnStrBuilder.Pooling = this.checkBoxPooling.Checked;
                     break;
-                case 2:
+                case (int)SQLProvider.Firebird:
                     this.FBConnStringBuilder.Pooling = this.checkBoxPooling.Checked;
                     break;
             }
         }
         private void checkBoxReplication_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.comboBoxProvider.SelectedIndex == 0)
+            if (this.comboBoxProvider.SelectedIndex == (int)SQLProvider.MSSQL)
             {
                 this.MSSQLConnStrBuilder.Replication = this.checkBoxReplication.Checked;
             }
@@ -867,7 +868,7 @@ namespace SQLCommander
             {
                 this.nameOfSelectedDB = this.comboBoxDatabase.SelectedItem.ToString();
             }
-            if (this.tabControlMainForm.SelectedIndex == 1)
+            if (this.tabControlMainForm.SelectedIndex == (int)TabPageConnection.tabConnSpec)
             {
                 this.saveConnectionSpecs();
             }
@@ -936,7 +937,7 @@ namespace SQLCommander
                         if (LastUsedUsername != "")
                         {
                             this.comboBoxUserName.Text = LastUsedUsername;
-                            this.comboBoxAuthentication.SelectedIndex = 1;
+                            this.comboBoxAuthentication.SelectedIndex = (int)SQLAuthentication.SQL;
                         }
                     }
                 }

@@ -459,7 +459,7 @@ namespace SQLCommander
 
         private void fileConnectToDBToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.fConnection.TabControlSelectedIndex = 0;
+            this.fConnection.TabControlSelectedIndex = (int)Classes.Enums.TabPageConnection.tabLogin;
             this.fConnection.ShowDialog(this);
         }
 
