@@ -94,10 +94,10 @@ namespace SQLCommander.Tests
                 Ui.Field<ComboBox>(dialog, "comboBoxUserName").Text = Session.User;
                 Ui.Field<TextBox>(dialog, "textBoxPassword").Text = Session.Password;
                 System.Drawing.Size logonSize = dialog.Size;
-                dialog.TabControlSelectedIndex = 1;
-                dialog.TabControlSelectedIndex = 0;
+                dialog.TabControlSelectedIndex = (int)Classes.Enums.TabPageConnection.tabConnSpec;
+                dialog.TabControlSelectedIndex = (int)Classes.Enums.TabPageConnection.tabLogin;
                 Assert.Equal(logonSize, dialog.Size);
-                dialog.TabControlSelectedIndex = 1;
+                dialog.TabControlSelectedIndex = (int)Classes.Enums.TabPageConnection.tabConnSpec;
                 ComboBox databases = Ui.Field<ComboBox>(dialog, "comboBoxDatabase");
                 databases.SelectedIndex = databases.Items.Count - 1;
                 Ui.PumpUntil(() => databases.Items.Contains("shop"));
@@ -113,7 +113,7 @@ namespace SQLCommander.Tests
 
                 Ui.Field<ComboBox>(dialog, "comboBoxProvider").SelectedIndex = Session.Firebird;
                 Ui.Field<ComboBox>(dialog, "comboBoxDatabase").Text = "/tmp/reset.fdb";
-                dialog.TabControlSelectedIndex = 2;
+                dialog.TabControlSelectedIndex = (int)Classes.Enums.TabPageConnection.tabExpSet;
                 Assert.Contains("/tmp/reset.fdb", dialog.SQLConnectionString);
                 Ui.Click(dialog, "buttonResetAllConnSpec");
                 Assert.DoesNotContain("/tmp/reset.fdb", dialog.SQLConnectionString);
@@ -181,8 +181,8 @@ namespace SQLCommander.Tests
             Ui.Call(main, "treeViewLeft_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(reader, MouseButtons.Right, 1, 0, 0));
             Ui.Click(main, "setAsWorkingServerToolStripMenuItem");
             Assert.Equal(1, main.SelectedConnection);
-            Assert.Equal(1, again.ImageIndex);
-            Assert.Equal(0, reader.ImageIndex);
+            Assert.Equal((int)Classes.Enums.TreeViewImage.SQLServerNotActive, again.ImageIndex);
+            Assert.Equal((int)Classes.Enums.TreeViewImage.SQLServerActive, reader.ImageIndex);
             main.Close();
         }
 

@@ -9,7 +9,7 @@ namespace SQLCommander.Tests
     /// <summary>The servers the tests use and a main window connected to them.</summary>
     static class Session
     {
-        public const int MSSQL = 0, MySQL = 1, Firebird = 2;
+        public const int MSSQL = (int)Classes.Enums.SQLProvider.MSSQL, MySQL = (int)Classes.Enums.SQLProvider.MySQL, Firebird = (int)Classes.Enums.SQLProvider.Firebird;
         public const string Server = "127.0.0.1", User = "sqlcmd", Password = "sqlcmd";
 
         /// <summary>Runs statements on MariaDB as the test user.</summary>
@@ -67,7 +67,7 @@ namespace SQLCommander.Tests
                     Ui.Field<TextBox>(dialog, "textBoxPassword").Text = password;
                     if (database != null)
                     {
-                        dialog.TabControlSelectedIndex = 1;
+                        dialog.TabControlSelectedIndex = (int)Classes.Enums.TabPageConnection.tabConnSpec;
                         Ui.Field<ComboBox>(dialog, "comboBoxDatabase").Text = database;
                     }
                     Ui.Click(dialog, "buttonConnect");
