@@ -343,9 +343,8 @@ namespace SQLCommander.Classes
         /// </summary>
         private void SetMSSQLMembers()
         {
-            string connectString = ConnectionString;
             string[] values;
-            string[] connStr = connectString.Split(';');
+            string[] connStr = ConnectionString.Split(';');
             foreach (string s in connStr)
             {
                 values = s.Split('=');
@@ -376,9 +375,8 @@ namespace SQLCommander.Classes
         /// </summary>
         private void SetMySQLMembers()
         {
-            string connectString = ConnectionString;
             string[] values;
-            string[] connStr = connectString.Split(';');
+            string[] connStr = ConnectionString.Split(';');
             foreach (string s in connStr)
             {
                 values = s.Split('=');
@@ -406,9 +404,8 @@ namespace SQLCommander.Classes
         /// </summary>
         private void SetFirebirdMembers()
         {
-            string connectString = ConnectionString;
             string[] values;
-            string[] connStr = connectString.Split(';');
+            string[] connStr = ConnectionString.Split(';');
             foreach (string s in connStr)
             {
                 values = s.Split('=');

@@ -464,9 +464,8 @@ namespace SQLCommander.Classes
         private static XmlElement SaveItem(XmlDocument pDoc, FrmMain pFormMain, string pElementName, bool pElementValue)
         {
             XmlElement xmlElemItem;
-            bool itemValue = pElementValue;
             xmlElemItem = pDoc.CreateElement(pElementName);
-            xmlElemItem.SetAttribute("value", itemValue.ToString());
+            xmlElemItem.SetAttribute("value", pElementValue.ToString());
 
             return xmlElemItem;
         }
@@ -474,9 +473,8 @@ namespace SQLCommander.Classes
         private static XmlElement SaveItem(XmlDocument pDoc, FrmMain pFormMain, string pElementName, Color pElementValue)
         {
             XmlElement xmlElemItem;
-            Color itemValue = pElementValue;
             xmlElemItem = pDoc.CreateElement(pElementName);
-            xmlElemItem.SetAttribute("value", itemValue.R + ", " + itemValue.G + ", " + itemValue.B);
+            xmlElemItem.SetAttribute("value", pElementValue.R + ", " + pElementValue.G + ", " + pElementValue.B);
             return xmlElemItem;
         }
 

@@ -113,12 +113,11 @@ namespace SQLCommander.Proceses
             }
             else if (isUpdate)
             {
-                SQLTabPageTableEditor tabPage = tableContentTabPage;
-                tabPage.Controls.Clear();
-                tabPage.AddTabPageTableData(dataTable);
-                tsbNavBar = new SQLTableToolStrip(fMain, tabPage.DataGridViewTableData, nodeType);
-                tabPage.Controls.Add(tsbNavBar);
-                updateEditedTable(tabPage, aNodeType);
+                tableContentTabPage.Controls.Clear();
+                tableContentTabPage.AddTabPageTableData(dataTable);
+                tsbNavBar = new SQLTableToolStrip(fMain, tableContentTabPage.DataGridViewTableData, nodeType);
+                tableContentTabPage.Controls.Add(tsbNavBar);
+                updateEditedTable(tableContentTabPage, aNodeType);
             }
             else
             {
