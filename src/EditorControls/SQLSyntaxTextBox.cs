@@ -1293,7 +1293,7 @@ namespace SQLCommander.EditorControls
             int currentCharecter = this.GetCharIndexFromPosition(curPoint);
 
             //the start char index of the current row use: EM_LINEINDEX
-            cursorPos.RowStartIndex = WinAPI.SendMessage(this.Handle, 0x00BB, -1, 0);
+            cursorPos.RowStartIndex = WinAPI.SendMessage(this.Handle, WinAPI.EM_LINEINDEX, -1, 0);
 
             //Calculate the Current Column position
             cursorPos.ColIndex = this.SelectionStart - cursorPos.RowStartIndex + 1;
