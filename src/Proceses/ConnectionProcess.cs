@@ -92,11 +92,11 @@ namespace SQLCommander.Proceses
                         fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNode, fTreeNodeDB);
                         foreach (String DB in DataBases)
                         {
-                            SQLTreeNode fTreeNodeDB_2 = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";databases;" + DB, Text = DB, ImageIndex = (int)TreeViewImage.Database, SelectedImageIndex = (int)TreeViewImage.Database, ToolTipText = fMain.FreeConnection + ";databases;" + DB };
-                            fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Database, fTreeNodeDB_2);
-                            fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeDB, fTreeNodeDB_2);
-                            TreeNode fTreeNodeDB_3 = new TreeNode { Name = "" };
-                            fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeDB_2, fTreeNodeDB_3);
+                            SQLTreeNode fTreeNodeDBItem = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";databases;" + DB, Text = DB, ImageIndex = (int)TreeViewImage.Database, SelectedImageIndex = (int)TreeViewImage.Database, ToolTipText = fMain.FreeConnection + ";databases;" + DB };
+                            fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Database, fTreeNodeDBItem);
+                            fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeDB, fTreeNodeDBItem);
+                            TreeNode fTreeNodeTemp = new TreeNode { Name = "" };
+                            fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeDBItem, fTreeNodeTemp);
                         }
                         //subnode for logins
                         SQLTreeNode fTreeNodeLogin = new SQLTreeNode { Name = fMain.FreeConnection.ToString() + ";logins", ImageIndex = (int)TreeViewImage.Logins, SelectedImageIndex = (int)TreeViewImage.Logins };
@@ -109,9 +109,9 @@ namespace SQLCommander.Proceses
                         fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNode, fTreeNodeLogin);
                         foreach (String Login in Logins)
                         {
-                            TreeNode fTreeNodeLogin2 = new TreeNode { Name = fMain.FreeConnection.ToString() + ";logins;" + Login, Text = Login, ImageIndex = (int)TreeViewImage.Login, SelectedImageIndex = (int)TreeViewImage.Login, ToolTipText = fMain.FreeConnection + ";logins;" + Login };
-                            fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Login, fTreeNodeLogin2);
-                            fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeLogin, fTreeNodeLogin2);
+                            TreeNode fTreeNodeLoginItem = new TreeNode { Name = fMain.FreeConnection.ToString() + ";logins;" + Login, Text = Login, ImageIndex = (int)TreeViewImage.Login, SelectedImageIndex = (int)TreeViewImage.Login, ToolTipText = fMain.FreeConnection + ";logins;" + Login };
+                            fMain.Invoke(fMain.d_AddContextMenuStrip, TreeViewLeftContextMenuStrip.Login, fTreeNodeLoginItem);
+                            fMain.Invoke(fMain.d_AddTreeViewChildNode, fTreeNodeLogin, fTreeNodeLoginItem);
                         }
                         //refresh treeview
                         fMain.Invoke(fMain.d_RefreshTreeView, fTreeNode);
