@@ -54,7 +54,7 @@ namespace SQLCommander
             }
             else
             {
-                query = new SQLQuery("SELECT * FROM " + nodeType[3], Enums.QueryType.Dataset);
+                query = new SQLQuery("SELECT * FROM " + connection.QuoteIdentifier(nodeType[3]), Enums.QueryType.Dataset);
             }
             SQLDataTable dataTable = connection.GetDataTableByQuery(query, nodeType[2], "");
             try

@@ -250,7 +250,7 @@ namespace SQLCommander.EditorControls
             {
                 sqlString = "DELETE FROM [" + this.nodeType[3] + "] WHERE ";
             }
-            else sqlString = "DELETE FROM " + this.nodeType[3] + " WHERE ";
+            else sqlString = "DELETE FROM " + this.fMain.SQLConnections[Convert.ToInt32(this.nodeType[0])].QuoteIdentifier(this.nodeType[3]) + " WHERE ";
 
             if (dgv.IndexOfPK.Count > 0)
             {
@@ -356,7 +356,7 @@ namespace SQLCommander.EditorControls
             {
                 sqlString = "UPDATE [" + this.nodeType[3] + "] SET ";
             }
-            else sqlString = "UPDATE " + this.nodeType[3] + " SET ";
+            else sqlString = "UPDATE " + this.fMain.SQLConnections[Convert.ToInt32(this.nodeType[0])].QuoteIdentifier(this.nodeType[3]) + " SET ";
             //counting changed cell
             for (int i = 0; i < p_UpdatingRow.Cells.Count; i++)
             {
@@ -524,7 +524,7 @@ namespace SQLCommander.EditorControls
             {
                 sqlString = "INSERT INTO [" + this.nodeType[3] + "] (";
             }
-            else sqlString = "INSERT INTO " + this.nodeType[3] + " (";
+            else sqlString = "INSERT INTO " + this.fMain.SQLConnections[Convert.ToInt32(this.nodeType[0])].QuoteIdentifier(this.nodeType[3]) + " (";
             //counting changed cell
             for (int i = 0; i < p_InsertingRow.Cells.Count; i++)
             {

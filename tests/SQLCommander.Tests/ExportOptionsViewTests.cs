@@ -12,10 +12,10 @@ namespace SQLCommander.Tests
 {
     public class ExportOptionsViewTests
     {
-        /// <summary>Selects shop.items in the tree and exports it through the table menu.</summary>
-        static void Export(FrmMain main, string menuItem, string fileName)
+        /// <summary>Selects shop.items, or the table named, in the tree and exports it through the table menu.</summary>
+        static void Export(FrmMain main, string menuItem, string fileName, string table = "items")
         {
-            Session.SelectItems(main);
+            Session.SelectItems(main, table);
             Ui.OnDialog<FrmExport>(() => Ui.Click(main, menuItem), dialog =>
             {
                 Ui.Field<TextBox>(dialog, "txtBoxFileName").Text = fileName;
@@ -27,6 +27,7 @@ namespace SQLCommander.Tests
         public void ExportTableToCsvAndXls()
         {
             Session.CreateShop();
+            Session.Sql("CREATE TABLE shop.`order` (n INT); INSERT INTO shop.`order` VALUES (7), (9)");
             FrmMain main = Session.StartConnected();
             string csv = Path.Combine(Path.GetTempPath(), "items.csv"), xls = Path.Combine(Path.GetTempPath(), "items.xls");
             File.Delete(csv);
@@ -34,6 +35,8 @@ namespace SQLCommander.Tests
 
             Export(main, "toCSVToolStripMenuItem", csv);
             Assert.Equal(new[] { "id,name,price", "1,apple,1.50", "2,\"pear, green\",2.25", "3,\"plum \"\"x\"\"\",3.00" }, File.ReadAllLines(csv));
+            Export(main, "toCSVToolStripMenuItem", csv, "order");
+            Assert.Equal(new[] { "n", "7", "9" }, File.ReadAllLines(csv));
 
             Export(main, "toXLSToolStripMenuItem", xls);
             using (FileStream stream = File.OpenRead(xls))

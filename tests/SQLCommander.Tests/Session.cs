@@ -92,14 +92,14 @@ namespace SQLCommander.Tests
             return "";
         }
 
-        /// <summary>Expands shop in the tree and right-clicks its table items.</summary>
-        public static TreeNode SelectItems(FrmMain main)
+        /// <summary>Expands shop in the tree and right-clicks its table items, or the one named.</summary>
+        public static TreeNode SelectItems(FrmMain main, string table = "items")
         {
             TreeView tree = Ui.Field<TreeView>(main, "treeViewLeft");
             TreeNode shop = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("shop"));
             shop.Expand();
             Ui.PumpUntil(() => !shop.Text.Contains("Processing"));
-            TreeNode items = shop.Nodes.Cast<TreeNode>().First(n => n.Text == "items");
+            TreeNode items = shop.Nodes.Cast<TreeNode>().First(n => n.Text == table);
             Ui.Call(main, "treeViewLeft_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(items, MouseButtons.Right, 1, 0, 0));
             return items;
         }

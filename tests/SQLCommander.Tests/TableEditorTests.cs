@@ -24,7 +24,7 @@ namespace SQLCommander.Tests
         }
 
         /// <summary>Types a value into a cell as a user does.</summary>
-        static void Type(DataGridView grid, int row, int column, object value)
+        internal static void Type(DataGridView grid, int row, int column, object value)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(false);
@@ -47,7 +47,7 @@ namespace SQLCommander.Tests
         public void OpenTableShowsRowsWithReadOnlyKeyAndOpensOnce()
         {
             Session.CreateShop();
-            Session.Sql("CREATE TABLE shop.`order` (n INT); INSERT INTO shop.`order` VALUES (7)");
+            Session.Sql("CREATE TABLE shop.`order` (n INT); INSERT INTO shop.`order` VALUES (7), (9)");
             FrmMain main = Session.StartConnected();
             Ui.Click(main, "tsbNewQuery");
             SQLTabPageQueryEditor query = (SQLTabPageQueryEditor)Ui.Field<SQLTabControl>(main, "sqlTabControl").SelectedTab;
@@ -75,7 +75,11 @@ namespace SQLCommander.Tests
             Ui.Click(main, "openTableToolStripMenuItem");
             Ui.PumpUntil(() => !order.Text.Contains("Processing"));
             Assert.Equal("TBL - order", tabs.SelectedTab.Text);
-            Assert.Equal(7, ((SQLTabPageTableEditor)tabs.SelectedTab).DataGridViewTableData.Rows[0].Cells[0].Value);
+            SQLDataGridView orderGrid = ((SQLTabPageTableEditor)tabs.SelectedTab).DataGridViewTableData;
+            Assert.Equal(7, orderGrid.Rows[0].Cells[0].Value);
+            Type(orderGrid, 0, 0, 8);
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => orderGrid.CurrentCell = orderGrid.Rows[1].Cells[0]));
+            Assert.Equal("8,9", Session.Scalar("SELECT GROUP_CONCAT(n ORDER BY n) FROM shop.`order`"));
             Assert.Contains("Do you want save query : " + query.Text.TrimEnd('*') + " ?", Ui.AnswerMessageBoxes(main.Close, DialogResult.No));
         }
 
@@ -403,18 +407,18 @@ namespace SQLCommander.Tests
             {
                 cell.Style.BackColor = main.EditedCellColor;
             }
-            Assert.Equal("UPDATE things SET id = 7, price = 2.5, name = 'o''neil', added = CAST('2026-01-02T00:00:00' AS DATETIME) WHERE id = 7",
+            Assert.Equal("UPDATE `things` SET id = 7, price = 2.5, name = 'o''neil', added = CAST('2026-01-02T00:00:00' AS DATETIME) WHERE id = 7",
                          Ui.Call(bar, "updatingRowQueryText", row));
-            Assert.Equal("INSERT INTO things (id, price, name, added) VALUES (7, 2.5, 'o''neil', CAST('2026-01-02T00:00:00' AS DATETIME))",
+            Assert.Equal("INSERT INTO `things` (id, price, name, added) VALUES (7, 2.5, 'o''neil', CAST('2026-01-02T00:00:00' AS DATETIME))",
                          Ui.Call(bar, "insertingRowQueryText", row));
-            Assert.Equal("DELETE FROM things WHERE id = 7", Ui.Call(bar, "deletingRowQueryText", row));
+            Assert.Equal("DELETE FROM `things` WHERE id = 7", Ui.Call(bar, "deletingRowQueryText", row));
 
             grid = Grid(main, false, out bar);
             row = grid.Rows[0];
             row.Cells[2].Style.BackColor = main.EditedCellColor;
-            Assert.Equal("UPDATE things SET name = 'o''neil' WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = CAST('2026-01-02T00:00:00' AS DATETIME)",
+            Assert.Equal("UPDATE `things` SET name = 'o''neil' WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = CAST('2026-01-02T00:00:00' AS DATETIME)",
                          Ui.Call(bar, "updatingRowQueryText", row));
-            Assert.Equal("DELETE FROM things WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = CAST('2026-01-02T00:00:00' AS DATETIME)",
+            Assert.Equal("DELETE FROM `things` WHERE id = 7 AND price = 2.5 AND name = 'o''neil' AND added = CAST('2026-01-02T00:00:00' AS DATETIME)",
                          Ui.Call(bar, "deletingRowQueryText", row));
             main.Dispose();
         }
