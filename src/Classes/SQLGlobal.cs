@@ -1372,6 +1372,29 @@ namespace SQLCommander.Classes
                             mysqlConnection.Close();
                         }
                         break;
+
+                    case Enums.SQLProvider.Firebird:
+                        fbCommand.CommandType = CommandType.Text;
+                        fbCommand.CommandText = p_QueryText;
+                        fbCommand.Connection = fbConnection;
+                        try
+                        {
+                            fbConnection.Open();
+                            if (p_Database != "")
+                            {
+                                fbConnection.ChangeDatabase(p_Database);
+                            }
+                            returnValue = fbCommand.ExecuteNonQuery();
+                        }
+                        catch (FbException fbErr)
+                        {
+                            MessageBox.Show(fbErr.Source + " : " + fbErr.Message, Enums.SQLProvider.Firebird.ToString() + c_SQL_MESSAGE_CONN_ERR);
+                        }
+                        finally
+                        {
+                            fbConnection.Close();
+                        }
+                        break;
                 }
                 return returnValue;
             }

@@ -233,6 +233,7 @@ namespace SQLCommander.Tests
             {
                 firebird.Open();
                 new FirebirdSql.Data.FirebirdClient.FbCommand("RECREATE TABLE parts (id INT, name VARCHAR(20))", firebird).ExecuteNonQuery();
+                new FirebirdSql.Data.FirebirdClient.FbCommand("EXECUTE BLOCK AS BEGIN INSERT INTO parts VALUES (1, 'bolt'); INSERT INTO parts VALUES (2, 'nut'); END", firebird).ExecuteNonQuery();
             }
             FrmMain main = Session.Start();
             Assert.Equal("", Session.Connect(main, Session.Firebird, "localhost", "SYSDBA", Session.FirebirdPassword(), database));
@@ -247,6 +248,14 @@ namespace SQLCommander.Tests
             EditorControls.SQLTabControl tabs = Ui.Field<EditorControls.SQLTabControl>(main, "sqlTabControl");
             Ui.PumpUntil(() => !parts.Text.Contains("Processing"));
             Assert.Equal("TBL - PARTS", tabs.SelectedTab.Text);
+            EditorControls.SQLDataGridView grid = ((EditorControls.SQLTabPageTableEditor)tabs.SelectedTab).DataGridViewTableData;
+            TableEditorTests.Type(grid, 1, 1, "washer");
+            Assert.Equal("", Ui.AnswerMessageBoxes(() => grid.CurrentCell = grid.Rows[0].Cells[1]));
+            using (FirebirdSql.Data.FirebirdClient.FbConnection firebird = new FirebirdSql.Data.FirebirdClient.FbConnection(connection))
+            {
+                firebird.Open();
+                Assert.Equal("washer", new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT name FROM parts WHERE id = 2", firebird).ExecuteScalar());
+            }
             Assert.Contains(server.Nodes[1].Nodes.Cast<TreeNode>(), n => n.Text == "SYSDBA");
             Assert.Equal(0, main.SelectedConnection);
             main.Close();
