@@ -70,8 +70,7 @@ namespace SQLCommander.Tests
             Assert.Equal(2, tabs.TabCount);
             Assert.Same(page, tabs.SelectedTab);
 
-            TreeNode order = page.ProcessingNode.Parent.Nodes.Cast<TreeNode>().First(n => n.Text == "order");
-            Ui.Call(main, "treeViewLeft_NodeMouseClick", Ui.Field<TreeView>(main, "treeViewLeft"), new TreeNodeMouseClickEventArgs(order, MouseButtons.Right, 1, 0, 0));
+            TreeNode order = Session.SelectItems(main, "order");
             Ui.Click(main, "openTableToolStripMenuItem");
             Ui.PumpUntil(() => !order.Text.Contains("Processing"));
             Assert.Equal("TBL - order", tabs.SelectedTab.Text);
